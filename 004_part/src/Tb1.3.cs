@@ -78,6 +78,55 @@ namespace 多级参数放大
                 SerialPort.Ch_Ml_Fs.Enqueue(p_open);
             }
         }
+        /// <summary>
+        /// Sends the current of Tbb4, in amperes, in the set-current frame as hundredths and keeps
+        /// it as P0_data, against which timer1 switches the further stages on. A box that holds no
+        /// number sends nothing.
+        /// </summary>
+        private void SetCurren()
+        {
+            double current;
+            if (!double.TryParse(Tbb4.Text, out current))
+            {
+                MessageBox.Show("Error");
+                return;
+            }
+            SerialPort.P0_data = (float)current;
+            int hundredths = (int)Math.Round(current * 100);
+            SerialPort.MYbyte32[7] = (byte)(hundredths >> 8);
+            SerialPort.MYbyte32[8] = (byte)(hundredths & 255);
+            SerialPort.MYbyte32 = SendData(SerialPort.MYbyte32);
+            SerialPort.OPSPture = 14;
+            SerialPort.Ch_Ml_Fs.Enqueue(SerialPort.MYbyte32);
+        }
+        /// <summary>
+        /// Asks the device to unlock the settings window chosen by formSwitch. The password is
+        /// asked for in a dialog titled title unless one is kept from before; the device's reply
+        /// opens the window, or clears the kept password when it is wrong.
+        /// </summary>
+        private void Set_System(int formSwitch, string title)
+        {
+            SerialPort.FormSwitch = formSwitch;
+            if (SerialPort.password == "")
+            {
+                using (PasswordForm form = new PasswordForm(title, new GetPassword(delegate (string pass) { SerialPort.password = pass; })))
+                {
+                    form.ShowDialog(this);
+                }
+                if (SerialPort.password == "")
+                {
+                    return;
+                }
+            }
+            byte[] bytepass = Encoding.Default.GetBytes(SerialPort.password);
+            for (int i = 0; i < 8; i++)
+            {
+                SerialPort.MYbyte16[i + 5] = i < bytepass.Length ? bytepass[i] : (byte)0;
+            }
+            SerialPort.MYbyte16 = SendData(SerialPort.MYbyte16);
+            SerialPort.OPSPture = 16;
+            SerialPort.Ch_Ml_Fs.Enqueue(SerialPort.MYbyte16);
+        }
         private void button11_Click(object sender, EventArgs e)
         {
             Close();
@@ -902,6 +951,16 @@ namespace 多级参数放大
             }
             return new byte[2];
         }
+
+        /// <summary>
+        /// CRC-16 with the polynomial 0x1021, one entry per 4-bit value: entry i is i shifted
+        /// through the polynomial four times.
+        /// </summary>
+        private static readonly ushort[] Crc16FastTable = new ushort[]
+        {
+            0x0000, 0x1021, 0x2042, 0x3063, 0x4084, 0x50A5, 0x60C6, 0x70E7,
+            0x8108, 0x9129, 0xA14A, 0xB16B, 0xC18C, 0xD1AD, 0xE1CE, 0xF1EF
+        };
 
         /// <summary>
         /// Works through len bytes starting at index, high nibble first and then low nibble, using

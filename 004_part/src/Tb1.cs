@@ -39,6 +39,14 @@ namespace 多级参数放大
         private int Temp_Save_Time = 0;
         #endregion
         public int PowerMode_Flag;
+        /// <summary>
+        /// 1 while the last status reply showed stage 1 on.
+        /// </summary>
+        public int Enable_flag;
+        /// <summary>
+        /// Set when the configuration chooses power mode.
+        /// </summary>
+        public bool TrackBar_flag;
         public int opticalSwitch_Flag;
         private Seed.Fiber_DFB DFB1;
         private Seed.Fiber_DFB DFB2;
@@ -247,6 +255,14 @@ namespace 多级参数放大
         /// attached before it is raised; with none attached, raising it does nothing.
         /// </summary>
         public event EventHandler UpdateDeviceInfo;
+        /// <summary>
+        /// The label the user gives a device, kept per serial number in deviceInfo.txt.
+        /// </summary>
+        public class DeviceInfo
+        {
+            public string SerialNumber { get; set; }
+            public string Text { get; set; }
+        }
         #endregion
         #region 判断数输错误关闭复位
         private void ErrorCloseEnable()
