@@ -241,6 +241,8 @@ namespace 多级参数放大
                                             SerialPort.MYbyte12[i] = data[i];
                                             str1 += Convert.ToString(Encoding.ASCII.GetString(data, i, 1));
                                         }
+                                        // The configuration text that Read_config lays the window out by.
+                                        ReadConfigData = str1;
                                         string str2 = "";
                                         // Bytes 21 to 28 are ASCII as well. Only this second
                                         // string ends up appended to Tbb2.

@@ -7,21 +7,40 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts the program through its own Main on a UI thread of its own, finds its main window and
+/// Starts the program through its own Main on the tests' UI thread, finds its main window and
 /// runs the test's steps on that thread; disposing closes the window and ends the program.
 /// </summary>
 public sealed class ProgramRun : IDisposable
 {
-    private readonly Thread thread;
+    // Mono's Windows Forms marshal the background worker's completion to the first thread that
+    // ran a message loop, so every run of the program uses that one thread, one after another.
+    private static readonly SemaphoreSlim startRequest = new SemaphoreSlim(0);
+    private static readonly SemaphoreSlim ended = new SemaphoreSlim(0);
+    private static Thread uiThread;
+
     public Form Window { get; private set; }
 
     public ProgramRun()
     {
-        MethodInfo main = typeof(多级参数放大.Tb1).Assembly.EntryPoint;
-        thread = new Thread(() => main.Invoke(null, null));
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.IsBackground = true;
-        thread.Start();
+        if (uiThread == null)
+        {
+            MethodInfo main = typeof(多级参数放大.Tb1).Assembly.EntryPoint;
+            uiThread = new Thread(() =>
+            {
+                while (true)
+                {
+                    startRequest.Wait();
+                    main.Invoke(null, null);
+                    ended.Release();
+                }
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+        }
+        // A new process starts with no port chosen yet.
+        多级参数放大.Tb1.KnowPortName = false;
+        startRequest.Release();
         Window = WaitFor(() => FindOpen("Tb1"), 20000);
         Assert.NotNull(Window);
         // Form1_Load enables timer1 last.
@@ -100,16 +119,42 @@ public sealed class ProgramRun : IDisposable
         return Ui(() => Field<Control>(control).Text);
     }
 
+    /// <summary>
+    /// Chooses a port in the status bar's port menu, as the user does.
+    /// </summary>
+    public void ChoosePort(string port)
+    {
+        Ui(() =>
+        {
+            foreach (ToolStripItem item in Field<ToolStripDropDownButton>("toolStripDropDownButton1").DropDownItems)
+            {
+                if (item.Text == port) item.PerformClick();
+            }
+        });
+    }
+
+    /// <summary>
+    /// Whether the message log holds text.
+    /// </summary>
+    public bool Logged(string text)
+    {
+        return Text("Rtbox").Contains(text);
+    }
+
     public void Dispose()
     {
-        try
+        // The worker would go on using the shared port after the window is gone: it is stopped
+        // without the port menu's restart.
+        System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>("backgroundWorker1");
+        Ui(() =>
         {
-            Ui(() => Window.Close());
-        }
-        catch (InvalidOperationException)
-        {
-        }
-        thread.Join(10000);
+            worker.RunWorkerCompleted -= (System.ComponentModel.RunWorkerCompletedEventHandler)Delegate.CreateDelegate(
+                typeof(System.ComponentModel.RunWorkerCompletedEventHandler), Window, "backgroundWorker1_RunWorkerCompleted");
+            worker.CancelAsync();
+        });
+        WaitUntil(() => !Ui(() => worker.IsBusy));
+        Ui(() => Window.Close());
+        ended.Wait(10000);
         if (多级参数放大.SerialPort.serialPort1.IsOpen) 多级参数放大.SerialPort.serialPort1.Close();
     }
 }

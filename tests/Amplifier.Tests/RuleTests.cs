@@ -22,14 +22,14 @@ public class RuleTests
     [Fact]
     public void CountCurrentInsideAtAndOutsideItsTable()
     {
-        Tb1.directoryPath_PDTB1 = AppDomain.CurrentDomain.BaseDirectory;
-        using (Tb1 window = new Tb1())
+        using (ProgramRun run = new ProgramRun())
         {
-            Assert.Equal(3.6f, window.CountCurrent(10), 3);
-            Assert.Equal(3.6f + 0.2f + 0.1f * 4 / 7, window.CountCurrent(24), 3);
-            Assert.Equal(13.0f, window.CountCurrent(664), 3);
-            Assert.Equal(13.0f, window.CountCurrent(9));
-            Assert.Equal(13.0f, window.CountCurrent(665));
+            Tb1 window = (Tb1)run.Window;
+            Assert.Equal(3.6f, run.Ui(() => window.CountCurrent(10)), 3);
+            Assert.Equal(3.6f + 0.2f + 0.1f * 4 / 7, run.Ui(() => window.CountCurrent(24)), 3);
+            Assert.Equal(13.0f, run.Ui(() => window.CountCurrent(664)), 3);
+            Assert.Equal(13.0f, run.Ui(() => window.CountCurrent(9)));
+            Assert.Equal(13.0f, run.Ui(() => window.CountCurrent(665)));
         }
     }
 
@@ -45,9 +45,10 @@ public class RuleTests
         lines.Add("2026/12/1 9:30:00,1,5.20");
         lines.Add("2026/12/1 9:36:00,2,5.21");
         File.WriteAllLines(path, lines);
-        using (Statistic statistic = new Statistic())
+        using (ProgramRun run = new ProgramRun())
         {
-            List<DataPoint2> points = statistic.LoadData2(path);
+            Statistic statistic = OpenStatistics(run);
+            List<DataPoint2> points = run.Ui(() => statistic.LoadData2(path));
             // The note line removes itself and the ten lines before it.
             Assert.Equal(new[] { 1, 2, 13, 1, 2 }, points.ConvertAll(p => p.Sequence).ToArray());
             Assert.Equal(0.0, points[0].HoursFromStart, 6);
@@ -64,17 +65,18 @@ public class RuleTests
     [Fact]
     public void MedianOfOddAndEvenCounts()
     {
-        using (Statistic statistic = new Statistic())
+        using (ProgramRun run = new ProgramRun())
         {
+            Statistic statistic = OpenStatistics(run);
             List<DataPoint2> points = new List<DataPoint2>();
             foreach (double v in new[] { 7.0, 1.0, 5.0 })
                 points.Add(new DataPoint2 { TimeStamp = new DateTime(2026, 12, 1, 8, points.Count, 0), Value = v });
-            Statistic.StatisticsResult odd = statistic.ComputeStatistics(points);
+            Statistic.StatisticsResult odd = run.Ui(() => statistic.ComputeStatistics(points));
             Assert.Equal(5.0, odd.Median);
             Assert.Equal(7.0, odd.Max);
             Assert.Equal(TimeSpan.FromMinutes(2), odd.TotalTime);
             points.Add(new DataPoint2 { TimeStamp = new DateTime(2026, 12, 1, 8, 3, 0), Value = 3.0 });
-            Assert.Equal(4.0, statistic.ComputeStatistics(points).Median);
+            Assert.Equal(4.0, run.Ui(() => statistic.ComputeStatistics(points)).Median);
         }
     }
 
@@ -94,7 +96,16 @@ public class RuleTests
         Assert.Equal(temperatures + 10, Count("TempData"));
     }
 
-    private static long Count(string table)
+    /// <summary>
+    /// The statistics window, opened from its menu item.
+    /// </summary>
+    private static Statistic OpenStatistics(ProgramRun run)
+    {
+        run.Ui(() => run.Field<System.Windows.Forms.ToolStripMenuItem>("统计ToolStripMenuItem").PerformClick());
+        return (Statistic)run.Open("Statistic");
+    }
+
+    public static long Count(string table)
     {
         using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Readings.db")))
         {
