@@ -864,10 +864,8 @@ namespace 多级参数放大
                                             byte1 = ((data[45] * 256) + data[46]) & 0xFF;
                                             byte2 = ((data[45] * 256) + data[46]) & 0xFFFF;
                                             PworerRatio = data[31] << 8 | data[32];
-                                            // PworerRatio / 10 is integer division done before the
-                                            // cast, so the remainder is dropped: 1234 shows as
-                                            // 123.
-                                            label_Ratio.Text = ((double)(PworerRatio / 10)).ToString();
+                                            // PworerRatio is in tenths: 1234 shows as 123.4.
+                                            label_Ratio.Text = (PworerRatio / 10d).ToString();
                                             Power1 = data[67] << 8 | data[68];
                                             // In power mode 1 the raw value is divided by
                                             // 1,000,000 and shown with three decimals. In other
@@ -1339,9 +1337,8 @@ namespace 多级参数放大
                                     }
                                     if (data[3].ToString("X2") == "61")
                                     {
-                                        // The 0x61 value is divided by 100 in integers before the
-                                        // float cast: 1234 shows as 12.
-                                        label_Ratio.Text = ((float)((data[5] << 8 | data[6]) / 100)).ToString();
+                                        // The 0x61 value is in hundredths: 1234 shows as 12.34.
+                                        label_Ratio.Text = ((data[5] << 8 | data[6]) / 100f).ToString();
                                         if ((data[7] & 0x01) != 0)
                                         {
                                             Bt1.ImageIndex = 3;//开启高功率
@@ -1415,9 +1412,8 @@ namespace 多级参数放大
                                 case 17://返回码
                                     if (data[3].ToString("X2") == "21")
                                     {
-                                        // Integer division by 1000 comes before the cast, so 2500
-                                        // shows as 2.
-                                        label_Power.Text = ((float)((data[5] << 8 | data[6]) / 1000)).ToString();
+                                        // The setpoint is in thousandths of a watt: 2500 shows as 2.5.
+                                        label_Power.Text = ((data[5] << 8 | data[6]) / 1000f).ToString();
                                         PowerSet2_Flag = data[10];
                                         if ((data[5] << 8 | data[6]) == 0)
                                         {
