@@ -61,6 +61,27 @@ namespace 多级参数放大
                 Bt1.PerformClick();
             }
         }
+        /// <summary>
+        /// Started by button3: switches stage 1 on while the button shows emission off (image 0)
+        /// and every stage off while it shows emission on (image 3). The device's acknowledgement
+        /// then sends the current of Tbb4.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            timer2.Enabled = false;
+            if (button3.ImageIndex == 0)
+            {
+                Open_p(1);
+            }
+            else if (button3.ImageIndex == 3)
+            {
+                Open_p(0);
+            }
+        }
+        private void button2_Click(object sender, EventArgs e)
+        {
+            SetCurren();
+        }
         /*power按钮操作*/
         private void Open_p(byte p_data)
         {

@@ -175,26 +175,31 @@ namespace 多级参数放大
             // 
             this.设置通用ToolStripMenuItem.Name = "设置通用ToolStripMenuItem";
             this.设置通用ToolStripMenuItem.Text = "设置通用";
+            this.设置通用ToolStripMenuItem.Click += new System.EventHandler(this.设置通用ToolStripMenuItem_Click);
             // 
             // 设置驱动ToolStripMenuItem
             // 
             this.设置驱动ToolStripMenuItem.Name = "设置驱动ToolStripMenuItem";
             this.设置驱动ToolStripMenuItem.Text = "设置驱动";
+            this.设置驱动ToolStripMenuItem.Click += new System.EventHandler(this.设置驱动ToolStripMenuItem_Click);
             // 
             // 设置PDToolStripMenuItem
             // 
             this.设置PDToolStripMenuItem.Name = "设置PDToolStripMenuItem";
             this.设置PDToolStripMenuItem.Text = "设置PD";
+            this.设置PDToolStripMenuItem.Click += new System.EventHandler(this.设置PDToolStripMenuItem_Click);
             // 
             // 设置温度ToolStripMenuItem
             // 
             this.设置温度ToolStripMenuItem.Name = "设置温度ToolStripMenuItem";
             this.设置温度ToolStripMenuItem.Text = "设置温度";
+            this.设置温度ToolStripMenuItem.Click += new System.EventHandler(this.设置温度ToolStripMenuItem_Click);
             // 
             // 密码相关ToolStripMenuItem
             // 
             this.密码相关ToolStripMenuItem.Name = "密码相关ToolStripMenuItem";
             this.密码相关ToolStripMenuItem.Text = "密码相关";
+            this.密码相关ToolStripMenuItem.Click += new System.EventHandler(this.密码相关ToolStripMenuItem_Click);
             // 
             // 退出程序ToolStripMenuItem
             // 
@@ -214,11 +219,13 @@ namespace 多级参数放大
             // 
             this.简体中文ToolStripMenuItem.Name = "简体中文ToolStripMenuItem";
             this.简体中文ToolStripMenuItem.Text = "简体中文";
+            this.简体中文ToolStripMenuItem.Click += new System.EventHandler(this.简体中文ToolStripMenuItem_Click);
             // 
             // enagleToolStripMenuItem
             // 
             this.enagleToolStripMenuItem.Name = "enagleToolStripMenuItem";
             this.enagleToolStripMenuItem.Text = "English";
+            this.enagleToolStripMenuItem.Click += new System.EventHandler(this.enagleToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -228,6 +235,7 @@ namespace 多级参数放大
             this.powerMaxToolStripMenuItem});
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Text = "功率计";
+            this.toolStripMenuItem2.Visible = false;
             // 
             // pM100DToolStripMenuItem
             // 
@@ -291,6 +299,7 @@ namespace 多级参数放大
             this.电机控制ToolStripMenuItem});
             this.电机ToolStripMenuItem.Name = "电机ToolStripMenuItem";
             this.电机ToolStripMenuItem.Text = "电机";
+            this.电机ToolStripMenuItem.Visible = false;
             // 
             // 电机控制ToolStripMenuItem
             // 
@@ -837,6 +846,7 @@ namespace 多级参数放大
             this.button2.Size = new System.Drawing.Size(130, 35);
             this.button2.Text = "设置电流";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button3
             // 
@@ -1195,6 +1205,7 @@ namespace 多级参数放大
             // timer2
             // 
             this.timer2.Interval = 100;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // timer_Cpu
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -38,8 +39,9 @@ public sealed class ProgramRun : IDisposable
             uiThread.IsBackground = true;
             uiThread.Start();
         }
-        // A new process starts with no port chosen yet.
+        // A new process starts with no port chosen yet and no password kept.
         多级参数放大.Tb1.KnowPortName = false;
+        多级参数放大.SerialPort.password = "";
         startRequest.Release();
         Window = WaitFor(() => FindOpen("Tb1"), 20000);
         Assert.NotNull(Window);
@@ -83,6 +85,35 @@ public sealed class ProgramRun : IDisposable
     public void Ui(Action step)
     {
         Window.Invoke(step);
+    }
+
+    /// <summary>
+    /// Starts a step on the UI thread without waiting for it, for steps that open a modal box.
+    /// </summary>
+    public void Post(Action step)
+    {
+        Window.BeginInvoke(step);
+    }
+
+    /// <summary>
+    /// Waits for a message box, closes it and gives back its text.
+    /// </summary>
+    public string CloseMessageBox()
+    {
+        Form box = WaitFor(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")));
+        Assert.NotNull(box);
+        string text = string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+        Ui(() => box.Close());
+        return text;
+    }
+
+    /// <summary>
+    /// Clicks a menu item of the main window, found by its field name.
+    /// </summary>
+    public void Click(string menuItem)
+    {
+        Post(() => Field<ToolStripItem>(menuItem).PerformClick());
     }
 
     /// <summary>
@@ -145,15 +176,21 @@ public sealed class ProgramRun : IDisposable
     {
         // The worker would go on using the shared port after the window is gone: it is stopped
         // without the port menu's restart.
-        System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>("backgroundWorker1");
-        Ui(() =>
+        System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)Window.GetType()
+            .GetField("backgroundWorker1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Window);
+        worker.RunWorkerCompleted -= (System.ComponentModel.RunWorkerCompletedEventHandler)Delegate.CreateDelegate(
+            typeof(System.ComponentModel.RunWorkerCompletedEventHandler), Window, "backgroundWorker1_RunWorkerCompleted");
+        worker.CancelAsync();
+        if (!Window.IsDisposed)
         {
-            worker.RunWorkerCompleted -= (System.ComponentModel.RunWorkerCompletedEventHandler)Delegate.CreateDelegate(
-                typeof(System.ComponentModel.RunWorkerCompletedEventHandler), Window, "backgroundWorker1_RunWorkerCompleted");
-            worker.CancelAsync();
-        });
-        WaitUntil(() => !Ui(() => worker.IsBusy));
-        Ui(() => Window.Close());
+            WaitUntil(() => !worker.IsBusy);
+            // A box left open by a failed step would keep the program's message loop going.
+            Ui(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Window).ToArray()) form.Close();
+                Window.Close();
+            });
+        }
         ended.Wait(10000);
         if (多级参数放大.SerialPort.serialPort1.IsOpen) 多级参数放大.SerialPort.serialPort1.Close();
     }

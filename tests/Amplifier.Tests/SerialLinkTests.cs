@@ -52,6 +52,10 @@ public class SerialLinkTests
             Assert.True(ProgramRun.WaitUntil(() => run.Ui(() => panel.chart1.Series[0].Points.Count) >= 2));
             Assert.Equal("25.1", run.Ui(() => panel.Tb1.Text));
             Assert.True(standIn.Logged("0x05 MCU temperature query"));
+
+            // The MCU choice picks which pair the panel shows.
+            run.Ui(() => run.Field<ToolStripComboBox>("toolStripComboBox1").SelectedIndex = 1);
+            Assert.True(ProgramRun.WaitUntil(() => run.Ui(() => panel.Tb1.Text) == "26.3"));
         }
     }
 
