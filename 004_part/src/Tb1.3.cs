@@ -102,10 +102,14 @@ namespace 多级参数放大
         /// <summary>
         /// Sends the current of Tbb4, in amperes, in the set-current frame as hundredths and keeps
         /// it as P0_data, against which timer1 switches the further stages on. A box that holds no
-        /// number sends nothing.
+        /// number sends nothing; while a layout hides the box (power mode) nothing is sent or shown.
         /// </summary>
         private void SetCurren()
         {
+            if (!Tbb4.Visible)
+            {
+                return;
+            }
             double current;
             if (!double.TryParse(Tbb4.Text, out current))
             {

@@ -67,6 +67,22 @@ public class ActionTests
     }
 
     [Fact]
+    public void EmissionInPowerModeSwitchesStageOneOnWithNoMessageBox()
+    {
+        using (StandIn standIn = new StandIn("/dev/ttyUSB6", PowerMode))
+        using (ProgramRun run = new ProgramRun())
+        {
+            Connect(run, standIn);
+            run.Ui(() => run.Field<Button>("button3").PerformClick());
+            Assert.True(ProgramRun.WaitUntil(() => standIn.Logged("0x30 stage enable 0x01") && run.Logged(Text(24))));
+            // The acknowledgement is handled on the UI thread, so a box it showed is open by now;
+            // Dispose would close it unseen.
+            Assert.False(run.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
+            Assert.False(standIn.Logged("set current"));
+        }
+    }
+
+    [Fact]
     public void ACurrentThatIsNoNumberShowsErrorAndSendsNothing()
     {
         using (ProgramRun run = new ProgramRun())
