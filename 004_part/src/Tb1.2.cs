@@ -83,15 +83,14 @@ namespace 多级参数放大
                         }
                         else
                         {
-                            // The copy is the whole of Buffer at this moment, not just one frame.
-                            // Its Length, which the switch below dispatches on, is the total
-                            // buffered count, including any bytes that came after this frame.
-                            BinaryData = new byte[Buffer.Count];
-                            Buffer.CopyTo(BinaryData);
+                            // The copy is this one frame, so its Length, which the switch below
+                            // dispatches on, is len + 9 whatever came after it.
+                            BinaryData = new byte[len + 9];
+                            Buffer.CopyTo(0, BinaryData, 0, len + 9);
                             flag = true;
-                            // Only len + 7 bytes are removed here, while a mismatch removes len +
-                            // 9. Anything left is parsed on the next pass of the loop.
-                            Buffer.RemoveRange(0, len + 7);
+                            // The frame's len + 9 bytes are removed, as on a mismatch. Anything
+                            // left is parsed on the next pass of the loop.
+                            Buffer.RemoveRange(0, len + 9);
                             DataRecieving = false;
                         }
                     }

@@ -417,8 +417,8 @@ namespace AmplifierStandIn
             return r;
         }
 
-        // Writes a reply, at least 30 ms after the previous one: the program reads two replies
-        // that arrive together as one of the wrong length.
+        // Writes a reply, at least 30 ms after the previous one: of two replies that arrive
+        // together the program handles only the last.
         static void Send(byte[] reply)
         {
             double since = (DateTime.UtcNow - lastReply).TotalMilliseconds;

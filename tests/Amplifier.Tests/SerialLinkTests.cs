@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
 using Xunit;
@@ -109,6 +111,14 @@ public class SerialLinkTests
             good.CopyTo(late, garbage.Length);
             device.Reply(late);
             Assert.True(ProgramRun.WaitUntil(() => run.Text("TTb1") == "33"));
+
+            // A frame read together with the head of the next is taken alone; the head waits.
+            List<string> shown = new List<string>();
+            run.Ui(() => run.Field<Label>("TTb1").TextChanged += (s, e) => shown.Add(run.Field<Label>("TTb1").Text));
+            byte[] next = Frames.Status(3350);
+            device.Reply(Frames.Status(3325).Concat(Sub(next, 0, 10)).ToArray(), Sub(next, 10, next.Length - 10));
+            Assert.True(ProgramRun.WaitUntil(() => run.Text("TTb1") == "33.5"));
+            Assert.Contains("33.25", run.Ui(() => shown.ToArray()));
 
             // PD 1's 0x40 alarm is reported once while it stays, and again after it clears.
             string alarm = SerialPort.Lanunagle_Set_Form1[SerialPort.Language, 51];
