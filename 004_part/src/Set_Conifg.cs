@@ -137,6 +137,10 @@ namespace 多级参数放大
                 if ((Convert.ToInt32("0X" + c, 16) & 1) != 0) Rb9.Checked = true; else Rb9.Checked = false;
                 if ((Convert.ToInt32("0X" + c, 16) & 2) != 0) checkBox2.Checked = true; else checkBox2.Checked = false;
                 if ((Convert.ToInt32("0X" + c, 16) & 4) != 0) checkBox3.Checked = true; else checkBox3.Checked = false;
+                // These two boxes change bit3 only on a mouse click, so their loaded state is put
+                // in bit3 here.
+                WriteCurrent(6, checkBox2.Checked);
+                WriteCurrent(5, checkBox3.Checked);
                 if ((Convert.ToInt32("0X" + c, 16) & 8) != 0) Rb10.Checked = true; else Rb10.Checked = false;
                 if ((Convert.ToInt32("0X" + c, 16) & 16) != 0) checkBox4.Checked = true; else checkBox4.Checked = false;
                 if ((Convert.ToInt32("0X" + c, 16) & 32) != 0) checkBox5.Checked = true; else checkBox5.Checked = false;

@@ -189,7 +189,8 @@ public class ActionTests
     [Fact]
     public void TheConfigurationWindowSavesTheTextAndRom()
     {
-        using (StandIn standIn = new StandIn("/dev/ttyUSB6", PowerMode))
+        // Option bits 0x5A: power mode as above, and 0x02, whose box is kept on a mouse click only.
+        using (StandIn standIn = new StandIn("/dev/ttyUSB6", "00005A000000000"))
         using (ProgramRun run = new ProgramRun())
         {
             Connect(run, standIn);
@@ -197,8 +198,7 @@ public class ActionTests
             run.Ui(() => run.Field<Button>("button6").PerformClick());
             Form config = ProgramRun.WaitFor(() => run.Open("Set_Conifg"));
             Assert.NotNull(config);
-            // Option bits 0x58 of the device's text: 0x40, 0x10 and 0x08.
-            Assert.True(run.Ui(() => ((CheckBox)Child(run, config, "checkBox6")).Checked && ((CheckBox)Child(run, config, "checkBox4")).Checked && ((CheckBox)Child(run, config, "Rb10")).Checked));
+            Assert.True(run.Ui(() => ((CheckBox)Child(run, config, "checkBox6")).Checked && ((CheckBox)Child(run, config, "checkBox4")).Checked && ((CheckBox)Child(run, config, "Rb10")).Checked && ((CheckBox)Child(run, config, "checkBox2")).Checked));
             Assert.False(run.Ui(() => ((CheckBox)Child(run, config, "checkBox5")).Checked));
             // The window's own general query and unlock are answered before it saves.
             Assert.True(ProgramRun.WaitUntil(() => standIn.Logged("0x0C password 12345678 right")));
@@ -208,7 +208,7 @@ public class ActionTests
             run.Post(() => ((Button)Child(run, config, "button1")).PerformClick());
             run.CloseMessageBox();
             string sent = Encoding.ASCII.GetString(SerialPort.MYbyte12, 5, 10);
-            Assert.Equal("78", sent.Substring(4, 2));
+            Assert.Equal("7A", sent.Substring(4, 2));
             Assert.True(ProgramRun.WaitUntil(() => standIn.Logged("0x10 general parameters: config \"" + sent)));
             Assert.True(ProgramRun.WaitUntil(() => run.Field<string>("ReadConfigData").StartsWith(sent)));
 
