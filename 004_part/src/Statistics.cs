@@ -71,10 +71,11 @@ namespace 多级参数放大
                         // Add to data points
                         dataPoints.Add(new DataPoint2 { TimeStamp = timestamp, Value = value });
                     }
-                    catch (FormatException ex)
+                    catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException)
                     {
-                        // A line that fails to parse is logged and skipped; only errors outside
-                        // the per-line handler, such as reading the file, are rethrown.
+                        // A line that fails to parse or has too few fields is logged and skipped;
+                        // only errors outside the per-line handler, such as reading the file, are
+                        // rethrown.
                         Console.WriteLine($"Line {lineNum}: {line} (Error: {ex.Message})");
                     }
                 }

@@ -63,6 +63,21 @@ public class RuleTests
     }
 
     [Fact]
+    public void LoadDataSkipsBlankAndShortLines()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllLines(path, new[] { "2026/12/1 8:00:00 1 5.5", "", "2026/12/1 8:30:00", "2026/12/1 9:00:00 2 6.5" });
+        using (ProgramRun run = new ProgramRun())
+        {
+            Statistic statistic = OpenStatistics(run);
+            List<DataPoint2> points = run.Ui(() => statistic.LoadData(path));
+            Assert.Equal(new[] { 5.5, 6.5 }, points.ConvertAll(p => p.Value).ToArray());
+            Assert.Equal(1.0, points[1].HoursFromStart, 6);
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
     public void MedianOfOddAndEvenCounts()
     {
         using (ProgramRun run = new ProgramRun())
