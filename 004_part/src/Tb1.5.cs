@@ -780,7 +780,7 @@ namespace 多级参数放大
 
                             // PworerRatio is a big-endian 16-bit value from bytes 31 and 32.
                             PworerRatio = (int)array[31] << 8 | (int)array[32];
-                            label_Ratio.Text = ((double)(PworerRatio / 10)).ToString();//label_Ratio
+                            label_Ratio.Text = (PworerRatio / 10d).ToString();//label_Ratio
 
                             Power1 = (int)array[67] << 8 | (int)array[68];
                             // In power mode 1 the raw value is divided by 1,000,000 and shown to
@@ -1231,7 +1231,7 @@ namespace 多级参数放大
                         }
                         if (array[3].ToString("X2") == "61")
                         {
-                            label_Ratio.Text = ((double)(((int)array[5] << 8 | (int)array[6]) / 100)).ToString();
+                            label_Ratio.Text = (((int)array[5] << 8 | (int)array[6]) / 100d).ToString();
                             if (((int)array[7] & 1) != 0)
                             {
                                 Bt1.ImageIndex = 3;
@@ -1310,8 +1310,7 @@ namespace 多级参数放大
                     case 17:
                         if (array[3].ToString("X2") == "21")
                         {
-                            label_Power.Text = ((double)
-                                (((int)array[5] << 8 | (int)array[6]) / 1000)).ToString();//功率换算
+                            label_Power.Text = (((int)array[5] << 8 | (int)array[6]) / 1000d).ToString();//功率换算
                             PowerSet2_Flag = array[10];
                         }
                         break;
@@ -1456,7 +1455,7 @@ namespace 多级参数放大
                         if (array[3].ToString("X2") == "FD")
                         {
                             int num = 5;
-                            int 倍数1 = array[num++] << 8 | array[num++];
+                            int 倍数1 = array[num++] << 16 | array[num++] << 8;
                             倍数1 |= array[num++];
                             int 倍数状态1 = array[num++];
                             // Status text labels differ between this 19-byte reply and the 29-byte
