@@ -1,52 +1,12 @@
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace 多级参数放大
 {
-    public class ChangePassword : Form
+    public class ChangePassword : PlaceholderForm
     {
-        private Label label1;
-        private System.ComponentModel.IContainer components = null;
-
         public ChangePassword()
+            : base("修改密码", "修改密码", new Size(360, 220))
         {
-            InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.label1 = new Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("黑体", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.label1.Location = new Point(20, 20);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(84, 20);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "修改密码";
-            // 
-            // ChangePassword
-            // 
-            this.AutoScaleDimensions = new SizeF(8F, 15F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(360, 220);
-            this.Controls.Add(this.label1);
-            this.Name = "ChangePassword";
-            this.Text = "修改密码";
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }
