@@ -7,7 +7,7 @@
 #   ./start.sh [configuration text] [serial number]
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-program="$here/004_part/bin/Debug/net48"
+program="$here/Amplifier/bin/Debug/net48"
 standin="$here/stubs/AmplifierStandIn/bin/Debug/net48/AmplifierStandIn.exe"
 port=/dev/ttyUSB0
 

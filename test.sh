@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Amplifier.slnx
 # The preload lets Mono open the pseudo-terminals of the serial tests as serial ports.
-LD_PRELOAD="$PWD/004_part/bin/Debug/net48/libptyserial.so" xvfb-run -a dotnet test Amplifier.slnx --no-build
+LD_PRELOAD="$PWD/Amplifier/bin/Debug/net48/libptyserial.so" xvfb-run -a dotnet test Amplifier.slnx --no-build
