@@ -34,7 +34,7 @@ namespace 多级参数放大
         /// </summary>
         public static int TC = 0;
         /// <summary>
-        /// Row of Lanunagle_Set_Form1: 0 Chinese, 1 English.
+        /// Row of Language_Set_Form1: 0 Chinese, 1 English.
         /// </summary>
         public static int Language = 0;
         public static string[] GeneraParameters = new string[] { "", "" };
@@ -150,7 +150,7 @@ namespace 多级参数放大
         /// <summary>
         /// The texts of the main window: row 0 Chinese, row 1 English.
         /// </summary>
-        public static string[,] Lanunagle_Set_Form1 = new string[2, 88]
+        public static string[,] Language_Set_Form1 = new string[2, 88]
         {
             {
                 "激光开关", "故障", "菜单", "PD报警", "泵浦",                                  // 0-4

@@ -428,17 +428,17 @@ namespace 多级参数放大
         {
             int i = 0;
 
-            int ByteSngth = ByteSend.Length;
+            int ByteLength = ByteSend.Length;
             //计算求和校验
             int HJSum = 0;
             int YHXY = 0;
-            for (i = 1; i < ByteSngth - 4; i++)
+            for (i = 1; i < ByteLength - 4; i++)
             {
                 HJSum += ByteSend[i];
                 YHXY = YHXY ^ ByteSend[i];
             }
-            ByteSend[ByteSngth - 4] = Convert.ToByte(HJSum & 0xFF);
-            ByteSend[ByteSngth - 3] = Convert.ToByte(YHXY);
+            ByteSend[ByteLength - 4] = Convert.ToByte(HJSum & 0xFF);
+            ByteSend[ByteLength - 3] = Convert.ToByte(YHXY);
             return ByteSend;
 
         }

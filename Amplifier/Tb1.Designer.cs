@@ -15,7 +15,7 @@ namespace 多级参数放大
             this.退出程序ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.简体中文ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.enagleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.pM100DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nOVAIIToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -211,7 +211,7 @@ namespace 多级参数放大
             // 
             this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.简体中文ToolStripMenuItem,
-            this.enagleToolStripMenuItem});
+            this.englishToolStripMenuItem});
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Text = "语言";
             // 
@@ -221,11 +221,11 @@ namespace 多级参数放大
             this.简体中文ToolStripMenuItem.Text = "简体中文";
             this.简体中文ToolStripMenuItem.Click += new System.EventHandler(this.简体中文ToolStripMenuItem_Click);
             // 
-            // enagleToolStripMenuItem
+            // englishToolStripMenuItem
             // 
-            this.enagleToolStripMenuItem.Name = "enagleToolStripMenuItem";
-            this.enagleToolStripMenuItem.Text = "English";
-            this.enagleToolStripMenuItem.Click += new System.EventHandler(this.enagleToolStripMenuItem_Click);
+            this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
+            this.englishToolStripMenuItem.Text = "English";
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 

@@ -80,7 +80,7 @@ namespace 多级参数放大
         }
         private void button2_Click(object sender, EventArgs e)
         {
-            SetCurren();
+            SetCurrent();
         }
         /*power按钮操作*/
         private void Open_p(byte p_data)
@@ -104,7 +104,7 @@ namespace 多级参数放大
         /// it as P0_data, against which timer1 switches the further stages on. A box that holds no
         /// number sends nothing; while a layout hides the box (power mode) nothing is sent or shown.
         /// </summary>
-        private void SetCurren()
+        private void SetCurrent()
         {
             if (!Tbb4.Visible)
             {
@@ -921,11 +921,11 @@ namespace 多级参数放大
         }
         /// <summary>
         /// The row is the current language and the column is the text number. Both must be within
-        /// the bounds of Lanunagle_Set_Form1.
+        /// the bounds of Language_Set_Form1.
         /// </summary>
         private string Language(int a)
         {
-            return SerialPort.Lanunagle_Set_Form1[SerialPort.Language, a];
+            return SerialPort.Language_Set_Form1[SerialPort.Language, a];
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace 多级参数放大
         /// because the same command byte, such as 40, 43 or 4C, appears in replies of different
         /// lengths.
         /// </summary>
-        private void aq(object sender, EventArgs e)
+        private void HandleQueuedReply(object sender, EventArgs e)
         {
             // An empty queue leaves every display untouched, including the link lamp.
             if (DataQue.Count != 0)
@@ -37,22 +37,22 @@ namespace 多级参数放大
                             // reply that arrives with no matching pending code is ignored.
                             if (SerialPort.OPSPture == 20)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(39));
                             }
                             else if (SerialPort.OPSPture == 21)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(40));
                             }
                             else if (SerialPort.OPSPture == 22)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(41));
                             }
                             else if (SerialPort.OPSPture == 23)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(42));
                             }
                         }
@@ -167,7 +167,7 @@ namespace 多级参数放大
 
                             if (SerialPort.OPSPture == 12)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(33));//查询通用参数成功
                             }
                             // SystemRead becomes true only after five identical consecutive
@@ -271,7 +271,7 @@ namespace 多级参数放大
 
                             if (SerialPort.OPSPture == 14)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 // P1 is set to 1 elsewhere in this method when the enable bit
                                 // drops from on to off. In that case the short message is shown
                                 // instead of the one with the current value.
@@ -287,22 +287,22 @@ namespace 多级参数放大
                             }
                             else if (SerialPort.OPSPture == 17)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(36));//设置运行模式成功
                             }
                             else if (SerialPort.OPSPture == 18)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(37));//设置耦合模式成功
                             }
                             else if (SerialPort.OPSPture == 19)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(38));//设置内部耦合模式成功
                             }
                             else if (SerialPort.OPSPture == 32)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(36));
                             }
 
@@ -313,22 +313,22 @@ namespace 多级参数放大
                     case 54:
                         if (SerialPort.OPSPture == 17)
                         {
-                            SerialPort.OPSPture = (SerialPort.OP.NOP);
+                            SerialPort.OPSPture = SerialPort.OP.NOP;
                             Set_text(Language(36));//设置运行模式成功
                         }
                         else if (SerialPort.OPSPture == 18)
                         {
-                            SerialPort.OPSPture = (SerialPort.OP.NOP);
+                            SerialPort.OPSPture = SerialPort.OP.NOP;
                             Set_text(Language(37));//设置耦合模式成功
                         }
                         else if (SerialPort.OPSPture == 19)
                         {
-                            SerialPort.OPSPture = (SerialPort.OP.NOP);
+                            SerialPort.OPSPture = SerialPort.OP.NOP;
                             Set_text(Language(38));//设置内部耦合模式成功
                         }
                         else if (SerialPort.OPSPture == 32)
                         {
-                            SerialPort.OPSPture = (SerialPort.OP.NOP);
+                            SerialPort.OPSPture = SerialPort.OP.NOP;
                             Set_text(Language(36));
                         }
                         break;
@@ -391,7 +391,7 @@ namespace 多级参数放大
                             TempRead = true;
                             if (SerialPort.OPSPture == 24)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(55));//查询温度参数成功
                             }
                         }
@@ -778,9 +778,9 @@ namespace 多级参数放大
                             num29 = ((int)array[45] * 256 + (int)array[46]) & 0xff;
                             var num30 = ((int)array[45] * 256 + (int)array[46]) & 0xffff;
 
-                            // PworerRatio is a big-endian 16-bit value from bytes 31 and 32.
-                            PworerRatio = (int)array[31] << 8 | (int)array[32];
-                            label_Ratio.Text = (PworerRatio / 10d).ToString();//label_Ratio
+                            // PowerRatio is a big-endian 16-bit value from bytes 31 and 32.
+                            PowerRatio = (int)array[31] << 8 | (int)array[32];
+                            label_Ratio.Text = (PowerRatio / 10d).ToString();//label_Ratio
 
                             Power1 = (int)array[67] << 8 | (int)array[68];
                             // In power mode 1 the raw value is divided by 1,000,000 and shown to
@@ -1056,13 +1056,13 @@ namespace 多级参数放大
                         //急停
                         if (array[3].ToString("X2") == "40")
                         {
-                            // The emergency stop reply also triggers SetCurren after the message,
+                            // The emergency stop reply also triggers SetCurrent after the message,
                             // but only when operation 6 was pending.
                             if (SerialPort.OPSPture == 6)
                             {
                                 Set_text(Language(24));
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
-                                SetCurren();
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
+                                SetCurrent();
                             }
                         }
                         //修改密码
@@ -1071,7 +1071,7 @@ namespace 多级参数放大
                             if (SerialPort.OPSPture == 25)
                             {
                                 Set_text("Password Error");
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                             }
                         }
                         break;
@@ -1080,7 +1080,7 @@ namespace 多级参数放大
                         {
                             if (SerialPort.OPSPture == 10)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(32));//设置设备ID号成功
                             }
                         }
@@ -1089,7 +1089,7 @@ namespace 多级参数放大
                             System.Console.WriteLine(array.Length);
                             if (SerialPort.OPSPture == 16)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 // A rejected password clears the stored password, so the next
                                 // attempt starts empty.
                                 SerialPort.password = "";
@@ -1103,19 +1103,19 @@ namespace 多级参数放大
                             if (SerialPort.OPSPture == 25)
                             {
                                 Set_text("Set Password  successfully");
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                             }
                         }
                         else if (array[3].ToString("X2") == "43")
                         {
                             if (SerialPort.OPSPture == 29)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(34));//设置高压参数成功
                             }
                             else if (SerialPort.OPSPture == 30)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 Set_text(Language(35));//设置低压参数成功
                             }
                         }
@@ -1215,7 +1215,7 @@ namespace 多级参数放大
                         {
                             if (SerialPort.OPSPture == 27)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 MessageBox.Show("Save ROM OK");
                             }
                         }
@@ -1225,7 +1225,7 @@ namespace 多级参数放大
                         {
                             if (SerialPort.OPSPture == 27)
                             {
-                                SerialPort.OPSPture = (SerialPort.OP.NOP);
+                                SerialPort.OPSPture = SerialPort.OP.NOP;
                                 MessageBox.Show("Save ROM Error");
                             }
                         }

@@ -24,7 +24,7 @@ namespace 多级参数放大
         {
             // Raised on every arrival and cleared only when a frame passes its checksum, so while
             // it is true, data has come in but no whole valid frame has yet.
-            DataRecieving = true;
+            DataReceiving = true;
             OpenData = 0;
             // SendData takes and returns Send_Data_x, so the send step advances once for each
             // receive event, not once for each frame.
@@ -91,7 +91,7 @@ namespace 多级参数放大
                             // The frame's len + 9 bytes are removed, as on a mismatch. Anything
                             // left is parsed on the next pass of the loop.
                             Buffer.RemoveRange(0, len + 9);
-                            DataRecieving = false;
+                            DataReceiving = false;
                         }
                     }
                     else
@@ -127,27 +127,27 @@ namespace 多级参数放大
                                     // request (OPSPture 20–23) was pending.
                                     if (data[3].ToString("X2") == "50")
                                     {
-                                        // OPSPture holds the pending request. Writing 28 back
-                                        // after reporting means a later frame of the same shape
-                                        // does not repeat the message.
+                                        // OPSPture holds the pending request. Writing OP.NOP
+                                        // back after reporting means a later frame of the same
+                                        // shape does not repeat the message.
                                         if (SerialPort.OPSPture == 20)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(39));
                                         }
                                         else if (SerialPort.OPSPture == 21)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(40));
                                         }
                                         else if (SerialPort.OPSPture == 22)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(41));
                                         }
                                         else if (SerialPort.OPSPture == 23)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(42));
                                         }
                                     }
@@ -260,7 +260,7 @@ namespace 多级参数放大
                                         UpdateDeviceInfo?.Invoke(this, EventArgs.Empty);
                                         if (SerialPort.OPSPture == 12)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(33));
                                         }
                                         // SystemRead becomes true only after five identical
@@ -356,7 +356,7 @@ namespace 多级参数放大
                                         // Otherwise Tbb4's value is included with an "A" unit.
                                         if (SerialPort.OPSPture == 14)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             if (SerialPort.P1 == 1)
                                             {
                                                 Set_text(Language(24));      //电流设置成功
@@ -368,22 +368,22 @@ namespace 多级参数放大
                                         }
                                         else if (SerialPort.OPSPture == 17)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(36));
                                         }
                                         else if (SerialPort.OPSPture == 18)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(37));
                                         }
                                         else if (SerialPort.OPSPture == 19)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(38));
                                         }
                                         else if (SerialPort.OPSPture == 32)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(36));
                                         }
                                     }
@@ -393,22 +393,22 @@ namespace 多级参数放大
                                 case 54:
                                     if (SerialPort.OPSPture == 17)
                                     {
-                                        SerialPort.OPSPture = 28;
+                                        SerialPort.OPSPture = SerialPort.OP.NOP;
                                         Set_text(Language(36));
                                     }
                                     else if (SerialPort.OPSPture == 18)
                                     {
-                                        SerialPort.OPSPture = 28;
+                                        SerialPort.OPSPture = SerialPort.OP.NOP;
                                         Set_text(Language(37));
                                     }
                                     else if (SerialPort.OPSPture == 19)
                                     {
-                                        SerialPort.OPSPture = 28;
+                                        SerialPort.OPSPture = SerialPort.OP.NOP;
                                         Set_text(Language(38));
                                     }
                                     else if (SerialPort.OPSPture == 32)
                                     {
-                                        SerialPort.OPSPture = 28;
+                                        SerialPort.OPSPture = SerialPort.OP.NOP;
                                         Set_text(Language(36));
                                     }
                                     break;
@@ -509,7 +509,7 @@ namespace 多级参数放大
                                         TempRead = true;
                                         if (SerialPort.OPSPture == 24)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(55));
                                             
                                         }
@@ -862,9 +862,9 @@ namespace 多级参数放大
                                             byte0 = ((data[45] * 256) + data[46]) >> 8;
                                             byte1 = ((data[45] * 256) + data[46]) & 0xFF;
                                             byte2 = ((data[45] * 256) + data[46]) & 0xFFFF;
-                                            PworerRatio = data[31] << 8 | data[32];
-                                            // PworerRatio is in tenths: 1234 shows as 123.4.
-                                            label_Ratio.Text = (PworerRatio / 10d).ToString();
+                                            PowerRatio = data[31] << 8 | data[32];
+                                            // PowerRatio is in tenths: 1234 shows as 123.4.
+                                            label_Ratio.Text = (PowerRatio / 10d).ToString();
                                             Power1 = data[67] << 8 | data[68];
                                             // In power mode 1 the raw value is divided by
                                             // 1,000,000 and shown with three decimals. In other
@@ -1135,7 +1135,7 @@ namespace 多级参数放大
                                     }
                                     break;
                                 case 22: //状态查询返回码
-                                    // A 22-byte 0x40 reply confirms request 6 and calls SetCurren
+                                    // A 22-byte 0x40 reply confirms request 6 and calls SetCurrent
                                     // afterwards. 0x08 with request 25 is reported as a password
                                     // error.
                                     if (data[3].ToString("X2") == "40")
@@ -1143,8 +1143,8 @@ namespace 多级参数放大
                                         if (SerialPort.OPSPture == 6)
                                         {
                                             Set_text(Language(24));
-                                            SerialPort.OPSPture = 28;
-                                            SetCurren();
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
+                                            SetCurrent();
                                         }
                                     }
                                     else if (data[3].ToString("X2") == "08")
@@ -1152,7 +1152,7 @@ namespace 多级参数放大
                                         if (SerialPort.OPSPture == 25)
                                         {
                                             Set_text("Password Error");
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                         }
                                     }
                                     break;
@@ -1164,7 +1164,7 @@ namespace 多级参数放大
                                     {
                                         if (SerialPort.OPSPture == 10)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(32));//密码修改成功
                                         }
                                     }
@@ -1173,7 +1173,7 @@ namespace 多级参数放大
                                         Console.WriteLine(data.Length);
                                         if (SerialPort.OPSPture == 16)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             // The stored password is cleared on refusal, so a
                                             // wrong entry is not kept for later requests.
                                             SerialPort.password = "";
@@ -1190,19 +1190,19 @@ namespace 多级参数放大
                                         if (SerialPort.OPSPture == 25)
                                         {
                                             Set_text("Set Password  successfully");
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                         }
                                     }
                                     else if (data[3].ToString("X2") == "43")
                                     {
                                         if (SerialPort.OPSPture == 29)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(34));//保存成功
                                         }
                                         else if (SerialPort.OPSPture == 30)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             Set_text(Language(35));//参数恢复成功
                                         }
                                     }
@@ -1320,7 +1320,7 @@ namespace 多级参数放大
                                     {
                                         if (SerialPort.OPSPture == 27)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             MessageBox.Show("Save ROM OK");
                                         }
                                     }
@@ -1330,7 +1330,7 @@ namespace 多级参数放大
                                     {
                                         if (SerialPort.OPSPture == 27)
                                         {
-                                            SerialPort.OPSPture = 28;
+                                            SerialPort.OPSPture = SerialPort.OP.NOP;
                                             MessageBox.Show("Save ROM Error");
                                         }
                                     }

@@ -66,7 +66,7 @@ namespace 多级参数放大
         public int PowerSet2_Flag;
         public int MaxPower;
         public double Power1;
-        public int PworerRatio;
+        public int PowerRatio;
         public Form4 Form4A;
         #region DFB参数变量
         /// <summary>
@@ -113,7 +113,7 @@ namespace 多级参数放大
          OpenData=0;
          Ch_Dk_Jc=false;
          Cpu_Time=0;
-         Cpu_Flage=0;
+         Cpu_Flag=0;
          Cpu_Hours=0;
          Cpu_Minutes=0;
          Cpu_Write=false;
@@ -126,7 +126,7 @@ namespace 多级参数放大
          // Every board read flag is cleared, so each board is read again from scratch.
          TempRead=false;
          // Clearing this flag means no transfer is treated as still in progress after a reset.
-         DataRecieving=false;
+         DataReceiving=false;
          // Cleared to an empty string, not null, so appending to or comparing it after a reset
          // needs no null check.
          ReadConfigData="";
@@ -182,7 +182,7 @@ namespace 多级参数放大
         /// <summary>
         /// 正在传输
         /// </summary>
-        private bool DataRecieving = false;
+        private bool DataReceiving = false;
         private bool PowerLevelRead = false;
         /// <summary>
         /// PD错误计数
@@ -197,7 +197,7 @@ namespace 多级参数放大
         /// </summary>
         private int[,] TempError = new int[4,2];
         private int Cpu_Time = 0;
-        private int Cpu_Flage = 0;
+        private int Cpu_Flag = 0;
         private int Cpu_Hours = 0;
         private int Cpu_Minutes = 0;
         private bool Cpu_Write = false;
@@ -370,7 +370,7 @@ namespace 多级参数放大
         private System.Windows.Forms.Timer timer2;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem 简体中文ToolStripMenuItem;
-        private ToolStripMenuItem enagleToolStripMenuItem;
+        private ToolStripMenuItem englishToolStripMenuItem;
         private Panel panel2;
         private Button Bt1;
         private TextBox Tb7;

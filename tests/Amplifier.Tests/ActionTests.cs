@@ -16,7 +16,7 @@ public class ActionTests
 
     private static string Text(int index)
     {
-        return SerialPort.Lanunagle_Set_Form1[SerialPort.Language, index];
+        return SerialPort.Language_Set_Form1[SerialPort.Language, index];
     }
 
     private static void Connect(ProgramRun run, StandIn standIn)
@@ -89,7 +89,7 @@ public class ActionTests
         {
             SerialPort.P0_data = -1;
             run.Ui(() => run.Field<TextBox>("Tbb4").Text = "six");
-            run.Post(() => run.Call("SetCurren"));
+            run.Post(() => run.Call("SetCurrent"));
             Assert.Equal("Error", run.CloseMessageBox().Split('|').First(t => t == "Error"));
             Assert.True(SerialPort.Ch_Ml_Fs.IsEmpty);
             Assert.Equal(-1f, SerialPort.P0_data);
@@ -299,16 +299,16 @@ public class ActionTests
     {
         using (ProgramRun run = new ProgramRun())
         {
-            run.Click("enagleToolStripMenuItem");
-            Assert.True(ProgramRun.WaitUntil(() => run.Text("groupBox1") == SerialPort.Lanunagle_Set_Form1[1, 10]));
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[1, 0], run.Text("button3"));
+            run.Click("englishToolStripMenuItem");
+            Assert.True(ProgramRun.WaitUntil(() => run.Text("groupBox1") == SerialPort.Language_Set_Form1[1, 10]));
+            Assert.Equal(SerialPort.Language_Set_Form1[1, 0], run.Text("button3"));
         }
         using (ProgramRun run = new ProgramRun())
         {
             Assert.Equal(1, SerialPort.Language);
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[1, 11], run.Text("button2"));
+            Assert.Equal(SerialPort.Language_Set_Form1[1, 11], run.Text("button2"));
             run.Click("简体中文ToolStripMenuItem");
-            Assert.True(ProgramRun.WaitUntil(() => run.Text("groupBox1") == SerialPort.Lanunagle_Set_Form1[0, 10]));
+            Assert.True(ProgramRun.WaitUntil(() => run.Text("groupBox1") == SerialPort.Language_Set_Form1[0, 10]));
         }
         Assert.Equal("0", new Basiclibrary.DataProcessing(AppDomain.CurrentDomain.BaseDirectory + "Langeuage.ini").IniReadValue("LanguageConfig", "language"));
     }

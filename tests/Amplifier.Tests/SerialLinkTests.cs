@@ -71,7 +71,7 @@ public class SerialLinkTests
             Assert.True(ProgramRun.WaitUntil(() => run.Field<bool>("Ch_Dk_Jc"), 20000));
             DateTime lost = DateTime.Now;
             standIn.Dispose();
-            string message = SerialPort.Lanunagle_Set_Form1[SerialPort.Language, 76];
+            string message = SerialPort.Language_Set_Form1[SerialPort.Language, 76];
             Assert.True(ProgramRun.WaitUntil(() => run.Logged(message), 20000));
             Assert.True(DateTime.Now - lost > TimeSpan.FromSeconds(8));
             Assert.False(SerialPort.serialPort1.IsOpen);
@@ -121,7 +121,7 @@ public class SerialLinkTests
             Assert.Contains("33.25", run.Ui(() => shown.ToArray()));
 
             // PD 1's 0x40 alarm is reported once while it stays, and again after it clears.
-            string alarm = SerialPort.Lanunagle_Set_Form1[SerialPort.Language, 51];
+            string alarm = SerialPort.Language_Set_Form1[SerialPort.Language, 51];
             device.Reply(Frames.Status(3400, 0x41), Frames.Status(3500, 0x41), Frames.Status(3600, 0x41));
             Assert.True(ProgramRun.WaitUntil(() => device.AllSent && run.Text("TTb1") == "36"));
             Assert.Equal(1, Occurrences(run.Text("Rtbox"), alarm));

@@ -13,10 +13,10 @@ public class StartTests
         using (ProgramRun run = new ProgramRun())
         {
             int language = SerialPort.Language;
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[language, 10], run.Text("groupBox1"));
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[language, 0], run.Text("button3"));
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[language, 18], run.Ui(() => run.Field<ToolStripMenuItem>("退出程序ToolStripMenuItem").Text));
-            Assert.Equal(SerialPort.Lanunagle_Set_Form1[language, 20], run.Ui(() => run.Field<ToolStripStatusLabel>("TLabel1").Text));
+            Assert.Equal(SerialPort.Language_Set_Form1[language, 10], run.Text("groupBox1"));
+            Assert.Equal(SerialPort.Language_Set_Form1[language, 0], run.Text("button3"));
+            Assert.Equal(SerialPort.Language_Set_Form1[language, 18], run.Ui(() => run.Field<ToolStripMenuItem>("退出程序ToolStripMenuItem").Text));
+            Assert.Equal(SerialPort.Language_Set_Form1[language, 20], run.Ui(() => run.Field<ToolStripStatusLabel>("TLabel1").Text));
 
             string[] ports = run.Ui(() => run.Field<ToolStripDropDownButton>("toolStripDropDownButton1").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             Assert.Equal(System.IO.Ports.SerialPort.GetPortNames(), ports);
