@@ -44,7 +44,7 @@ namespace Basiclibrary
             StringBuilder temp = new StringBuilder(500);
             // Values longer than 499 characters are cut off. A missing key or section reads back
             // as empty text.
-            int i = GetPrivateProfileString(Section, Key, "", temp, 500, this.inipath);
+            GetPrivateProfileString(Section, Key, "", temp, 500, this.inipath);
             return temp.ToString();
         }
 
@@ -67,9 +67,7 @@ namespace Basiclibrary
         public string Int_To_Text(int a)
         {
 
-            string num;
-            num = a.ToString();
-            return num;
+            return a.ToString();
         }
 
         public double Text_TO_Double(string a)
@@ -86,9 +84,7 @@ namespace Basiclibrary
         public string Double_TO_Text(double a)
         {
 
-            string num;
-            num = a.ToString();
-            return num;
+            return a.ToString();
 
         }
         public double Text_TO_Double(string a, int bit)
@@ -107,8 +103,7 @@ namespace Basiclibrary
         public string Double_TO_Text(double a, int bit)
         {
 
-            string num = Math.Round(a, bit).ToString();
-            return num;
+            return Math.Round(a, bit).ToString();
 
         }
 
@@ -147,16 +142,12 @@ namespace Basiclibrary
 
         public string Byte_TO_Hex_Text(byte a)
         {
-            string num = a.ToString("X2");
-
-            return num;
+            return a.ToString("X2");
         }
 
         public string Byte_TO_D_Text(byte a)
         {
-            string num = a.ToString();
-
-            return num;
+            return a.ToString();
         }
 
         public int Text_TO_L_Byte(string a)
