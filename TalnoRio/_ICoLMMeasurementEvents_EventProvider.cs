@@ -24,12 +24,12 @@ namespace TalnoRio
 		}
 		public void add_DataReady(_ICoLMMeasurementEvents_DataReadyEventHandler handler)
 		{
-			bool flag=false;
+			bool lockTaken=false;
 			try
 			{
-				// All subscription changes lock on this instance. The flag lets the finally block
+				// All subscription changes lock on this instance. lockTaken lets the finally block
 				// call Exit only if Enter actually took the lock.
-				Monitor.Enter(this,ref flag);
+				Monitor.Enter(this,ref lockTaken);
 				if (m_ConnectionPoint==null)
 				{
 					Init();
@@ -46,7 +46,7 @@ namespace TalnoRio
 			
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -54,24 +54,24 @@ namespace TalnoRio
 		}
 		public void remove_DataReady(_ICoLMMeasurementEvents_DataReadyEventHandler handler)
 		{
-			bool flag=false;
+			bool lockTaken=false;
 			try
 			{
-				Monitor.Enter(this,ref flag);
+				Monitor.Enter(this,ref lockTaken);
 				if (m_aEventSinkHelpers!=null)
 				{
 					int count=m_aEventSinkHelpers.Count;
-					int num=0;
+					int index=0;
 					if (0<count)
 					{
 						do
 						{
-							_ICoLMMeasurementEvents_SinkHelper sinkHelper=(_ICoLMMeasurementEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_ICoLMMeasurementEvents_SinkHelper sinkHelper=(_ICoLMMeasurementEvents_SinkHelper)m_aEventSinkHelpers[index];
 							// Only the first matching sink is removed, so a handler added twice
 							// must be removed twice.
 							if (sinkHelper.m_DataReadyDelegate!=null&&sinkHelper.m_DataReadyDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								// count was read before RemoveAt, so a value of 1 means the list
 								// is now empty. The connection point is then released, and the
@@ -85,15 +85,15 @@ namespace TalnoRio
 								m_aEventSinkHelpers=null;
 								break;
 							}
-							num++;
-						}while(num<count);
+							index++;
+						}while(index<count);
 					}
 				}
 			}
 			
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -101,10 +101,10 @@ namespace TalnoRio
 		}
 		public void add_PlugAndPlay(_ICoLMMeasurementEvents_PlugAndPlayEventHandler handler)
 		{
-			bool flag=false;
+			bool lockTaken=false;
 			try
 			{
-				Monitor.Enter(this,ref flag);
+				Monitor.Enter(this,ref lockTaken);
 				if (m_ConnectionPoint==null)
 				{
 					Init();
@@ -119,7 +119,7 @@ namespace TalnoRio
 			
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -127,22 +127,22 @@ namespace TalnoRio
 		}
 		public void remove_PlugAndPlay(_ICoLMMeasurementEvents_PlugAndPlayEventHandler handler)
 		{
-			bool flag=false;
+			bool lockTaken=false;
 			try
 			{
-				Monitor.Enter(this,ref flag);
+				Monitor.Enter(this,ref lockTaken);
 				if (m_aEventSinkHelpers!=null)
 				{
 					int count=m_aEventSinkHelpers.Count;
-					int num=0;
+					int index=0;
 					if (0<count)
 					{
 						do
 						{
-							_ICoLMMeasurementEvents_SinkHelper sinkHelper=(_ICoLMMeasurementEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_ICoLMMeasurementEvents_SinkHelper sinkHelper=(_ICoLMMeasurementEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (sinkHelper.m_PlugAndPlayDelegate!=null&&sinkHelper.m_PlugAndPlayDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count>1)
 								{
@@ -153,15 +153,15 @@ namespace TalnoRio
 								m_aEventSinkHelpers=null;
 								break;
 							}
-							num++;
-						}while(num<count);
+							index++;
+						}while(index<count);
 					}
 				}
 			}
 			
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}

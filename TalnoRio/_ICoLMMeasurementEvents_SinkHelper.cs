@@ -12,11 +12,11 @@ namespace TalnoRio
 		public _ICoLMMeasurementEvents_DataReadyEventHandler m_DataReadyDelegate;
 		public _ICoLMMeasurementEvents_PlugAndPlayEventHandler m_PlugAndPlayDelegate;
 		public int m_dwCookie;
-		public void DataReady(int a, int b)
+		public void DataReady(int hDevice, int channel)
 		{
 			if (m_DataReadyDelegate != null)
 			{
-				m_DataReadyDelegate(a, b);
+				m_DataReadyDelegate(hDevice, channel);
 				return;
 			}
 		}
