@@ -30,15 +30,15 @@ namespace 多级参数放大
             // receive event, not once for each frame.
             Send_Data_x = SendData(Send_Data_x);
 
-            int num;
-            bool flag;
+            int count;
+            bool frameFound;
             try
             {
                 // Reads only what is already buffered. A frame can be split across several events,
                 // and the parser below waits in Buffer for the rest.
-                num = SerialPort.serialPort1.BytesToRead;
-                byte[] buffer = new byte[num];
-                SerialPort.serialPort1.Read(buffer, 0, num);
+                count = SerialPort.serialPort1.BytesToRead;
+                byte[] buffer = new byte[count];
+                SerialPort.serialPort1.Read(buffer, 0, count);
                 // Buffer holds partial data across calls. Leftover bytes from one event are the
                 // start of the next parse.
                 Buffer.AddRange(buffer);
@@ -50,7 +50,7 @@ namespace 多级参数放大
             {
                 // Parsing happens in finally, so bytes already in Buffer are still scanned even
                 // when the read above throws.
-                flag = false;
+                frameFound = false;
                 // Five bytes is the least needed to see the header at [0] and the length byte at
                 // [4].
                 while (Buffer.Count >= 5)
@@ -87,7 +87,7 @@ namespace 多级参数放大
                             // dispatches on, is len + 9 whatever came after it.
                             BinaryData = new byte[len + 9];
                             Buffer.CopyTo(0, BinaryData, 0, len + 9);
-                            flag = true;
+                            frameFound = true;
                             // The frame's len + 9 bytes are removed, as on a mismatch. Anything
                             // left is parsed on the next pass of the loop.
                             Buffer.RemoveRange(0, len + 9);
@@ -101,7 +101,7 @@ namespace 多级参数放大
                 }
                 // If several frames pass in one event, BinaryData holds only the copy from the
                 // last of them, and only that copy is queued.
-                if (flag)
+                if (frameFound)
                 {
                     DataQue.Enqueue(BinaryData);
                     // Control updates must run on the UI thread. BeginInvoke queues them without
@@ -191,7 +191,7 @@ namespace 多级参数放大
                                             }
                                             else
                                             {
-                                                temp_Mcu.chart1.Series[0].Points.AddY(Convert.ToDouble(t1));
+                                                temp_Mcu.chart1.Series[0].Points.AddY(t1);
                                                 // Each series is capped at the most recent 1000
                                                 // points by removing from the front.
                                                 while (temp_Mcu.chart1.Series[0].Points.Count > 1000)
@@ -207,7 +207,7 @@ namespace 多级参数放大
                                             }
                                             else
                                             {
-                                                temp_Mcu.chart1.Series[1].Points.AddY(Convert.ToDouble(t2));
+                                                temp_Mcu.chart1.Series[1].Points.AddY(t2);
                                                 while (temp_Mcu.chart1.Series[1].Points.Count > 1000)
                                                 {
                                                     this.temp_Mcu.chart1.Series[1].Points.RemoveAt(0);
@@ -232,28 +232,28 @@ namespace 多级参数放大
                                         SerialPort.MYbyte12[SerialPort.MYbyte12.Length - 5] = data[32];
                                         Tbb2.Text = Language(22);
 
-                                        string str1 = "";
+                                        string configText = "";
                                         // Bytes 5 to 19 are read as ASCII one byte at a time. Each
                                         // byte is also copied into the same index of MYbyte12.
                                         for (int i = 5; i < 20; i++)//提取厂商代码（ASCII）
                                         {
                                             SerialPort.MYbyte12[i] = data[i];
-                                            str1 += Convert.ToString(Encoding.ASCII.GetString(data, i, 1));
+                                            configText += Encoding.ASCII.GetString(data, i, 1);
                                         }
                                         // The configuration text that Read_config lays the window out by.
-                                        ReadConfigData = str1;
-                                        string str2 = "";
+                                        ReadConfigData = configText;
+                                        string serialNumber = "";
                                         // Bytes 21 to 28 are ASCII as well. Only this second
                                         // string ends up appended to Tbb2.
                                         for (int i = 21; i <= 28; i++)//提取厂商代码（ASCII）
                                         {
-                                            str2 += Convert.ToString(Encoding.ASCII.GetString(data, i, 1));
+                                            serialNumber += Encoding.ASCII.GetString(data, i, 1);
                                             SerialPort.MYbyte12[i] = data[i];
                                         }
                                         SerialPort.GeneraParameters[1] = Tbb2.Text;
                                         // This overwrites the value stored on the line above, so
-                                        // GeneraParameters[1] ends up holding str2.
-                                        SerialPort.GeneraParameters[1] = str2;
+                                        // GeneraParameters[1] ends up holding serialNumber.
+                                        SerialPort.GeneraParameters[1] = serialNumber;
                                         Tbb2.Text = Tbb2.Text + SerialPort.GeneraParameters[1];
                                         // Subscribers are told after GeneraParameters has been
                                         // refreshed.
@@ -269,8 +269,7 @@ namespace 多级参数放大
                                         // different frame resets the count to 0.
                                         if (!SystemRead)
                                         {
-                                            bool issame = Enumerable.SequenceEqual(System_Value, data);
-                                            if (issame)
+                                            if (Enumerable.SequenceEqual(System_Value, data))
                                             {
                                                 if (System_Value_Cout >= 3)
                                                 {
@@ -318,7 +317,7 @@ namespace 多级参数放大
                                         // The first two bytes of each stage are a current in
                                         // hundredths: for example, 0x01, 0xF4 is 500, which gives
                                         // 5.00.
-                                        SerialPort.P1_data = (SerialPort.MYbyte17[7] * 256 + SerialPort.MYbyte17[8]) * 1f / 100f;
+                                        SerialPort.P1_data = (SerialPort.MYbyte17[7] * 256 + SerialPort.MYbyte17[8]) / 100f;
 
                                         SerialPort.MYbyte18[7] = data[21];
                                         SerialPort.MYbyte18[8] = data[22];
@@ -327,7 +326,7 @@ namespace 多级参数放大
                                         SerialPort.MYbyte18[11] = data[27];
                                         SerialPort.MYbyte18[12] = data[31];
                                         SerialPort.MYbyte18[13] = data[32];
-                                        SerialPort.P2_data = (SerialPort.MYbyte18[7] * 256 + SerialPort.MYbyte18[8]) * 1f / 100f;
+                                        SerialPort.P2_data = (SerialPort.MYbyte18[7] * 256 + SerialPort.MYbyte18[8]) / 100f;
                                         SerialPort.MYbyte19[7] = data[36];
                                         SerialPort.MYbyte19[8] = data[37];
                                         SerialPort.MYbyte19[9] = data[40];
@@ -335,14 +334,13 @@ namespace 多级参数放大
                                         SerialPort.MYbyte19[11] = data[42];
                                         SerialPort.MYbyte19[12] = data[46];
                                         SerialPort.MYbyte19[13] = data[47];
-                                        SerialPort.P3_data = (SerialPort.MYbyte19[7] * 256 + SerialPort.MYbyte19[8]) * 1f / 100f;
+                                        SerialPort.P3_data = (SerialPort.MYbyte19[7] * 256 + SerialPort.MYbyte19[8]) / 100f;
 
                                         // Same five-in-a-row confirmation as SystemRead, applied
                                         // to the 55-byte drive reply.
                                         if (!DriveRead)
                                         {
-                                            bool issame = Enumerable.SequenceEqual(Drive_Value, data);
-                                            if (issame)
+                                            if (Enumerable.SequenceEqual(Drive_Value, data))
                                             {
                                                 if (Drive_Value_Cout >= 3) DriveRead = true; else Drive_Value_Cout++;
                                             }
@@ -550,9 +548,9 @@ namespace 多级参数放大
                                             float f3 = 0;
                                             // The three pump currents are big-endian hundredths at
                                             // offsets 12, 19 and 26, seven bytes apart.
-                                            f1 = ((data[12] * 256) + data[13]) * 1f / 100f;
-                                            f2 = ((data[19] * 256) + data[20]) * 1f / 100f;
-                                            f3 = ((data[26] * 256) + data[27]) * 1f / 100f;
+                                            f1 = ((data[12] * 256) + data[13]) / 100f;
+                                            f2 = ((data[19] * 256) + data[20]) / 100f;
+                                            f3 = ((data[26] * 256) + data[27]) / 100f;
                                             // If any pump current is above zero, the settings
                                             // menus are locked and PM100Data.Make is marked "ON".
                                             // Settings can be changed only with every pump at
@@ -621,18 +619,18 @@ namespace 多级参数放大
 
                                                 writer.WriteLine(entry);
                                             }
-                                            int aa1 = 0;
-                                            int aa2 = 0;
-                                            int aa3 = 0;
-                                            int aa4 = 0;
+                                            int pd1Status = 0;
+                                            int pd2Status = 0;
+                                            int pd3Status = 0;
+                                            int pd4Status = 0;
                                             // Bits 4–6 of each photodiode status byte (mask 0x70)
                                             // are alarm bits. Any of them set on any channel turns
                                             // the alarm light red.
-                                            aa1 = data[41] & 0x70;
-                                            aa2 = data[42] & 0x70;
-                                            aa3 = data[43] & 0x70;
-                                            aa4 = data[44] & 0x70;
-                                            if ((aa1 == 0) && (aa2 == 0) && (aa3 == 0) && (aa4 == 0))
+                                            pd1Status = data[41] & 0x70;
+                                            pd2Status = data[42] & 0x70;
+                                            pd3Status = data[43] & 0x70;
+                                            pd4Status = data[44] & 0x70;
+                                            if ((pd1Status == 0) && (pd2Status == 0) && (pd3Status == 0) && (pd4Status == 0))
                                             {
                                                 ovalShape3.FillColor = Color.DarkGreen;
                                                 ovalShape3.FillGradientColor = Color.Lime;
@@ -688,8 +686,8 @@ namespace 多级参数放大
                                             }
                                             // Bit 0 of the status byte enables or disables that
                                             // channel's display box.
-                                            aa1 = data[41] & 0x01;
-                                            if (aa1 == 0)
+                                            pd1Status = data[41] & 0x01;
+                                            if (pd1Status == 0)
                                                 PdTb1.Enabled = false;
                                             else
                                                 PdTb1.Enabled = true;
@@ -733,8 +731,8 @@ namespace 多级参数放大
                                             {
                                                 PdError[1, 2] = 0;
                                             }
-                                            aa2 = data[42] & 0x01;
-                                            if (aa2 == 0)
+                                            pd2Status = data[42] & 0x01;
+                                            if (pd2Status == 0)
                                                 PdTb2.Enabled = false;
                                             else
                                                 PdTb2.Enabled = true;
@@ -778,8 +776,8 @@ namespace 多级参数放大
                                             {
                                                 PdError[2, 2] = 0;
                                             }
-                                            aa3 = data[43] & 0x01;
-                                            if (aa3 == 0)
+                                            pd3Status = data[43] & 0x01;
+                                            if (pd3Status == 0)
                                                 PdTb3.Enabled = false;
                                             else
                                                 PdTb3.Enabled = true;
@@ -823,9 +821,9 @@ namespace 多级参数放大
                                             {
                                                 PdError[3, 2] = 0;
                                             }
-                                            aa4 = data[44] & 0x01;
+                                            pd4Status = data[44] & 0x01;
 
-                                            if (aa4 == 0)
+                                            if (pd4Status == 0)
                                                 PdTb4.Enabled = false;
                                             else
                                                 PdTb4.Enabled = true;
@@ -834,10 +832,10 @@ namespace 多级参数放大
                                             double t3 = 0;
                                             double t4 = 0;
                                             // Four temperatures in hundredths at offsets 47 to 54.
-                                            t1 = ((data[47] * 256) + data[48]) * 1f / 100f;
-                                            t2 = ((data[49] * 256) + data[50]) * 1f / 100f;
-                                            t3 = ((data[51] * 256) + data[52]) * 1f / 100f;
-                                            t4 = ((data[53] * 256) + data[54]) * 1f / 100f;
+                                            t1 = ((data[47] * 256) + data[48]) / 100f;
+                                            t2 = ((data[49] * 256) + data[50]) / 100f;
+                                            t3 = ((data[51] * 256) + data[52]) / 100f;
+                                            t4 = ((data[53] * 256) + data[54]) / 100f;
                                             TTb1.Text = t1.ToString();
                                             TTb2.Text = t2.ToString();
                                             TTb3.Text = t3.ToString();
@@ -845,7 +843,7 @@ namespace 多级参数放大
                                             dbManager.EnqueueTempData(t1, t2, t3, t4);
                                             // Humidity at offsets 55–56 is also in hundredths: for
                                             // example, 4520 gives 45.2.
-                                            label_RH.Text = ((data[55] * 256 + data[56]) * 1f / 100f).ToString();
+                                            label_RH.Text = ((data[55] * 256 + data[56]) / 100f).ToString();
                                             using (StreamWriter writer = new StreamWriter(filePath_RH, true))
                                             {
                                                 string timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -853,15 +851,15 @@ namespace 多级参数放大
 
                                                 writer.WriteLine(entry);
                                             }
-                                            int byte0 = 0;
-                                            int byte1 = 0;
-                                            int byte2 = 0;
-                                            // The alarm word at 45–46 is split into byte0
-                                            // (data[45]) and byte1 (data[46]). byte2 is the whole
+                                            int alarmHigh = 0;
+                                            int alarmLow = 0;
+                                            int alarmWord = 0;
+                                            // The alarm word at 45–46 is split into alarmHigh
+                                            // (data[45]) and alarmLow (data[46]). alarmWord is the whole
                                             // word, so any bit set turns the alarm light red.
-                                            byte0 = ((data[45] * 256) + data[46]) >> 8;
-                                            byte1 = ((data[45] * 256) + data[46]) & 0xFF;
-                                            byte2 = ((data[45] * 256) + data[46]) & 0xFFFF;
+                                            alarmHigh = ((data[45] * 256) + data[46]) >> 8;
+                                            alarmLow = ((data[45] * 256) + data[46]) & 0xFF;
+                                            alarmWord = ((data[45] * 256) + data[46]) & 0xFFFF;
                                             PowerRatio = data[31] << 8 | data[32];
                                             // PowerRatio is in tenths: 1234 shows as 123.4.
                                             label_Ratio.Text = (PowerRatio / 10d).ToString();
@@ -878,40 +876,40 @@ namespace 多级参数放大
                                                 label_Power.Text = (Power1 / 100d).ToString();
                                             }
 
-                                            int t12 = 0;
-                                            int t11 = 0;
-                                            int t10 = 0;
-                                            int t9 = 0;
-                                            int t8 = 0;
-                                            int t7 = 0;
-                                            int t6 = 0;
-                                            int t5 = 0;
-                                            int t20 = 0;
-                                            int t19 = 0;
-                                            int t18 = 0;
-                                            int t17 = 0;
-                                            int t16 = 0;
-                                            int t15 = 0;
-                                            int t14 = 0;
-                                            int t13 = 0;
-                                            t12 = byte0 & 0x80;
-                                            t11 = byte0 & 0x40;
-                                            t10 = byte0 & 0x20;
-                                            t9 = byte0 & 0x10;
-                                            t8 = byte0 & 0x08;
-                                            t7 = byte0 & 0x04;
-                                            t6 = byte0 & 0x02;
-                                            t5 = byte0 & 0x01;
-                                            t20 = byte1 & 0x80;
-                                            t19 = byte1 & 0x40;
-                                            t18 = byte1 & 0x20;
-                                            t17 = byte1 & 0x10;
-                                            t16 = byte1 & 0x08;
-                                            t15 = byte1 & 0x04;
-                                            t14 = byte1 & 0x02;
-                                            t13 = byte1 & 0x01;
+                                            int highBit7 = 0;
+                                            int highBit6 = 0;
+                                            int highBit5 = 0;
+                                            int highBit4 = 0;
+                                            int highBit3 = 0;
+                                            int highBit2 = 0;
+                                            int highBit1 = 0;
+                                            int highBit0 = 0;
+                                            int lowBit7 = 0;
+                                            int lowBit6 = 0;
+                                            int lowBit5 = 0;
+                                            int lowBit4 = 0;
+                                            int lowBit3 = 0;
+                                            int lowBit2 = 0;
+                                            int lowBit1 = 0;
+                                            int lowBit0 = 0;
+                                            highBit7 = alarmHigh & 0x80;
+                                            highBit6 = alarmHigh & 0x40;
+                                            highBit5 = alarmHigh & 0x20;
+                                            highBit4 = alarmHigh & 0x10;
+                                            highBit3 = alarmHigh & 0x08;
+                                            highBit2 = alarmHigh & 0x04;
+                                            highBit1 = alarmHigh & 0x02;
+                                            highBit0 = alarmHigh & 0x01;
+                                            lowBit7 = alarmLow & 0x80;
+                                            lowBit6 = alarmLow & 0x40;
+                                            lowBit5 = alarmLow & 0x20;
+                                            lowBit4 = alarmLow & 0x10;
+                                            lowBit3 = alarmLow & 0x08;
+                                            lowBit2 = alarmLow & 0x04;
+                                            lowBit1 = alarmLow & 0x02;
+                                            lowBit0 = alarmLow & 0x01;
 
-                                            if (byte2 != 0)
+                                            if (alarmWord != 0)
                                             {
                                                 ovalShape1.FillColor = Color.DarkRed;
                                                 ovalShape1.FillGradientColor = Color.Red;
@@ -924,18 +922,18 @@ namespace 多级参数放大
                                             // The top four bits of each alarm byte print their
                                             // message on every frame while set. They have no
                                             // latch.
-                                            if (t12 != 0)
+                                            if (highBit7 != 0)
                                                 Set_text(Language(71));
-                                            if (t11 != 0)
+                                            if (highBit6 != 0)
                                                 Set_text(Language(70));
-                                            if (t10 != 0)
+                                            if (highBit5 != 0)
                                                 Set_text(Language(69));
-                                            if (t9 != 0)
+                                            if (highBit4 != 0)
                                                 Set_text(Language(68));
-                                            // Bits 0–3 of byte0 are per-channel temperature
+                                            // Bits 0–3 of alarmHigh are per-channel temperature
                                             // alarms, latched in TempError[channel, 1] so each
                                             // prints once per occurrence.
-                                            if (t8 != 0)
+                                            if (highBit3 != 0)
                                             {
                                                 if (TempError[3, 1] == 0)
                                                 {
@@ -948,7 +946,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[3, 1] = 0;
                                             }
-                                            if (t7 != 0)
+                                            if (highBit2 != 0)
                                             {
                                                 if (TempError[2, 1] == 0)
                                                 {
@@ -961,7 +959,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[2, 1] = 0;
                                             }
-                                            if (t6 != 0)
+                                            if (highBit1 != 0)
                                             {
                                                 if (TempError[1, 1] == 0)
                                                 {
@@ -974,7 +972,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[1, 1] = 0;
                                             }
-                                            if (t5 != 0)
+                                            if (highBit0 != 0)
                                             {
                                                 if (TempError[0, 1] == 0)
                                                 {
@@ -987,18 +985,18 @@ namespace 多级参数放大
                                             {
                                                 TempError[0, 1] = 0;
                                             }
-                                            if (t20 != 0)
+                                            if (lowBit7 != 0)
                                                 Set_text(Language(63));
-                                            if (t19 != 0)
+                                            if (lowBit6 != 0)
                                                 Set_text(Language(62));
-                                            if (t18 != 0)
+                                            if (lowBit5 != 0)
                                                 Set_text(Language(61));
-                                            if (t17 != 0)
+                                            if (lowBit4 != 0)
                                                 Set_text(Language(60));
-                                            // Bits 0–3 of byte1 are latched in TempError[channel,
+                                            // Bits 0–3 of alarmLow are latched in TempError[channel,
                                             // 0], the second alarm column for the same four
                                             // channels.
-                                            if (t16 != 0)
+                                            if (lowBit3 != 0)
                                             {
                                                 if (TempError[3, 0] == 0)
                                                 {
@@ -1011,7 +1009,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[3, 0] = 0;
                                             }
-                                            if (t15 != 0)
+                                            if (lowBit2 != 0)
                                             {
                                                 if (TempError[2, 0] == 0)
                                                 {
@@ -1024,7 +1022,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[2, 0] = 0;
                                             }
-                                            if (t14 != 0)
+                                            if (lowBit1 != 0)
                                             {
                                                 if (TempError[1, 0] == 0)
                                                 {
@@ -1037,7 +1035,7 @@ namespace 多级参数放大
                                             {
                                                 TempError[1, 0] = 0;
                                             }
-                                            if (t13 != 0)
+                                            if (lowBit0 != 0)
                                             {
                                                 if (TempError[0, 0] == 0)
                                                 {
@@ -1051,18 +1049,18 @@ namespace 多级参数放大
                                                 TempError[0, 0] = 0;
                                             }
 
-                                            int k1 = 0;
-                                            int k2 = 0;
-                                            int k3 = 0;
+                                            int stage1On = 0;
+                                            int stage2On = 0;
+                                            int stage3On = 0;
                                             // data[9] holds the output-enable bits: bit 0 for the
                                             // laser output and bits 1 and 2 for the two other
                                             // lights. It is also kept in MYbyte6[5].
                                             SerialPort.MYbyte6[5] = data[9];
-                                            k1 = data[9] & 0x01;
-                                            k2 = data[9] & 0x02;
-                                            k3 = data[9] & 0x04;
+                                            stage1On = data[9] & 0x01;
+                                            stage2On = data[9] & 0x02;
+                                            stage3On = data[9] & 0x04;
 
-                                            if (k1 != 0)
+                                            if (stage1On != 0)
                                             {
                                                 button3.ImageIndex = 3;
                                                 ovalShape5.FillColor = Color.DarkGreen;
@@ -1086,7 +1084,7 @@ namespace 多级参数放大
                                                 Enable_flag = 0;
                                                 batteryIndicator1.Light1 = BatteryIndicator.LightState.Off;
                                             }
-                                            if (k2 != 0)
+                                            if (stage2On != 0)
                                             {
                                                 ovalShape6.FillColor = Color.DarkGreen;
                                                 ovalShape6.FillGradientColor = Color.Lime;
@@ -1099,7 +1097,7 @@ namespace 多级参数放大
                                                 ovalShape6.FillGradientColor = Color.LightGray;
                                                 batteryIndicator1.Light2 = BatteryIndicator.LightState.Off;
                                             }
-                                            if (k3 != 0)
+                                            if (stage3On != 0)
                                             {
                                                 ovalShape7.FillColor = Color.DarkGreen;
                                                 ovalShape7.FillGradientColor = Color.Lime;
@@ -1119,7 +1117,7 @@ namespace 多级参数放大
                                             // 14–16, for example 0x01, 0x00, 0x00 giving 65536.
                                             // The current at 17–18 is shown unscaled.
                                             TECADATA[0] = ((data[14] * 65536) + (data[15] * 256) + data[16]);
-                                            TECBCURRENT[0] = ((data[17] * 256) + data[18]) * 1.0f;
+                                            TECBCURRENT[0] = (data[17] * 256) + data[18];
 
                                             // pdc is only filled while its window is open.
                                             if (pdc != null)
@@ -1220,7 +1218,7 @@ namespace 多级参数放大
                                         {
                                             for (int i = 5; i < data.Length - 4; i++)
                                             {
-                                                str += Convert.ToString(Encoding.ASCII.GetString(data, i, 1));
+                                                str += Encoding.ASCII.GetString(data, i, 1);
                                             }
                                             if (str == "Parameter unlocked")
                                             {
@@ -1277,41 +1275,33 @@ namespace 多级参数放大
                                         // "count:extra".
                                         if (data[3].ToString("X2") == "CD") //状态查询命令码20
                                         {
-                                            int byte1 = 5;
+                                            int index = 5;
                                             byte[] flagcode = new byte[8];
-                                            int num1;
-                                            int num2;
-                                            int num3;
-                                            int num4;
-                                            int num5;
-                                            int num6;
-                                            int num7;
+                                            int multiplier;
+                                            int multiplierExtra;
+                                            int time;
+                                            int crystalExtra;
+                                            int pointExtra;
                                             for (int i = 0; i < 8; i++)
                                             {
-                                                flagcode[i] = data[byte1++];
+                                                flagcode[i] = data[index++];
                                             }
-                                            num4 = data[byte1++];
                                             // The first group's counter is 24-bit: for example,
                                             // 0x00, 0x01, 0x2C is 300.
-                                            num1 = num4 << 16;
-                                            num1 |= data[byte1++] << 8;
-                                            num1 |= data[byte1++];
-                                            num4 = data[byte1++];
-                                            num2 = num4;
-                                            Tlab1.Text = Language(79) + num1.ToString() + ":" + num2.ToString();
-                                            num4 = data[byte1++];
+                                            multiplier = data[index++] << 16;
+                                            multiplier |= data[index++] << 8;
+                                            multiplier |= data[index++];
+                                            multiplierExtra = data[index++];
+                                            Tlab1.Text = Language(79) + multiplier.ToString() + ":" + multiplierExtra.ToString();
                                             // The other two counters are 16-bit.
-                                            num3 = num4 << 8;
-                                            num3 |= data[byte1++];
-                                            num4 = data[byte1++];
-                                            num5 = num4;
-                                            toolStripStatusLabel2.Text = Language(84) + num3.ToString() + ":" + num5.ToString();
-                                            num4 = data[byte1++];
-                                            num3 = num4 << 8;
-                                            num3 |= data[byte1++];
-                                            num4 = data[byte1++];
-                                            num6 = num4;
-                                            toolStripStatusLabel1.Text = Language(85) + num3.ToString() + ":" + num6.ToString();
+                                            time = data[index++] << 8;
+                                            time |= data[index++];
+                                            crystalExtra = data[index++];
+                                            toolStripStatusLabel2.Text = Language(84) + time.ToString() + ":" + crystalExtra.ToString();
+                                            time = data[index++] << 8;
+                                            time |= data[index++];
+                                            pointExtra = data[index++];
+                                            toolStripStatusLabel1.Text = Language(85) + time.ToString() + ":" + pointExtra.ToString();
                                         }
                                     }
                                     break;
@@ -1357,12 +1347,12 @@ namespace 多级参数放大
                                     }
                                     else if (data[3].ToString("X2") == "26")
                                     {
-                                        int temp1 = data[5];
+                                        int level = data[5];
                                         if (powerLevel != null)
                                         {
                                             // Values 0–5 choose the same combobox index. Any other
                                             // value leaves the selection as it was.
-                                            switch (temp1)
+                                            switch (level)
                                             {
                                                 case 0:
                                                     powerLevel.comboBox_temp.SelectedIndex = 0;
@@ -1391,15 +1381,15 @@ namespace 多级参数放大
                                     }
                                     else if (data[3].ToString("X2") == "27")
                                     {
-                                        int kg = data[5];
+                                        int switchState = data[5];
                                         if (powerLevel != null)
                                         {
-                                            if (kg == 0)
+                                            if (switchState == 0)
                                             {
                                                 powerLevel.checkBox_On.Checked = false;
                                                 powerLevel.label21.Text = "关闭 ！";
                                             }
-                                            else if (kg == 1)
+                                            else if (switchState == 1)
                                             {
                                                 powerLevel.checkBox_On.Checked = true;
                                                 powerLevel.label21.Text = "开启 ！";
@@ -1540,16 +1530,16 @@ namespace 多级参数放大
                                             // This is a 16-bit big-endian threshold shown
                                             // unscaled. 0x23 is a read and 0x22 is a set, which
                                             // also prints a confirmation.
-                                            double temp1 = (data[5] << 8 | (data[6] & 0xFF)) / 1.0;
-                                            powerLevel.textBox_MinCurrent.Text = temp1.ToString();
+                                            double threshold = data[5] << 8 | data[6];
+                                            powerLevel.textBox_MinCurrent.Text = threshold.ToString();
                                         }
                                     }
                                     else if (data[3].ToString("X2") == "22")
                                     {
                                         if (powerLevel != null)
                                         {
-                                            double temp1 = (data[5] << 8 | (data[6] & 0xFF)) / 1.0;
-                                            powerLevel.textBox_MinCurrent.Text = temp1.ToString();
+                                            double threshold = data[5] << 8 | data[6];
+                                            powerLevel.textBox_MinCurrent.Text = threshold.ToString();
                                             Set_text("电流阈值 设置成功");
                                         }
                                     }
@@ -1579,38 +1569,31 @@ namespace 多级参数放大
                                     // labels use text indexes 83 and 84, not 84 and 85.
                                     if (data[3].ToString("X2") == "FD")
                                     {
-                                        int byte1 = 5;
-                                        int num1;
-                                        int num2;
-                                        int num3;
-                                        int num4;
-                                        int num5;
-                                        int num6;
+                                        int index = 5;
+                                        int multiplier;
+                                        int multiplierExtra;
+                                        int time;
+                                        int crystalExtra;
+                                        int pointExtra;
 
-                                        num5 = data[byte1++];
-                                        num1 = num5 << 16;
-                                        num1 |= data[byte1++] << 8;
-                                        num1 |= data[byte1++];
-                                        num5 = data[byte1++];
-                                        num2 = num5;
+                                        multiplier = data[index++] << 16;
+                                        multiplier |= data[index++] << 8;
+                                        multiplier |= data[index++];
+                                        multiplierExtra = data[index++];
 
-                                        Tlab1.Text = Language(79) + num1.ToString() + ":" + num2.ToString();
+                                        Tlab1.Text = Language(79) + multiplier.ToString() + ":" + multiplierExtra.ToString();
 
-                                        num5 = data[byte1++];
-                                        num3 = num5 << 8;
-                                        num3 |= data[byte1++];
-                                        num5 = data[byte1++];
-                                        num4 = num5;
+                                        time = data[index++] << 8;
+                                        time |= data[index++];
+                                        crystalExtra = data[index++];
 
-                                        toolStripStatusLabel2.Text = Language(83) + num3.ToString() + ":" + num4.ToString();
+                                        toolStripStatusLabel2.Text = Language(83) + time.ToString() + ":" + crystalExtra.ToString();
 
-                                        num5 = data[byte1++];
-                                        num3 = num5 << 8;
-                                        num3 |= data[byte1++];
-                                        num5 = data[byte1++];
-                                        num6 = num5;
+                                        time = data[index++] << 8;
+                                        time |= data[index++];
+                                        pointExtra = data[index++];
 
-                                        toolStripStatusLabel1.Text = Language(84) + num3.ToString() + ":" + num6.ToString();
+                                        toolStripStatusLabel1.Text = Language(84) + time.ToString() + ":" + pointExtra.ToString();
                                     }
                                     break;
                                 default:
