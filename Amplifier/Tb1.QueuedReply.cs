@@ -20,17 +20,17 @@ namespace 多级参数放大
             // An empty queue leaves every display untouched, including the link lamp.
             if (DataQue.Count != 0)
             {
-                byte[] array = DataQue.Dequeue();
+                byte[] data = DataQue.Dequeue();
                 // Any dequeued frame, recognised or not, turns the link lamp green and re-enables
                 // button3.
                 ovalShape2.FillColor = Color.DarkGreen;
                 ovalShape2.FillGradientColor = Color.Lime;
                 button3.Enabled = true;
-                switch (array.Length)
+                switch (data.Length)
                 {
                     case 9:
                         //恢复出厂参数
-                        if (array[3].ToString("X2") == "50")
+                        if (data[3].ToString("X2") == "50")
                         {
                             // Each pending operation code is reset to NOP after its message is
                             // shown, so a later identical reply does not repeat the message. A
@@ -59,12 +59,12 @@ namespace 多级参数放大
                         break;
                     case 26:
                         //查询温度
-                        if (array[3].ToString("X2") == "45")
+                        if (data[3].ToString("X2") == "45")
                         {
                             if (temp_Mcu != null)
                             {
-                                double num = 0.0;
-                                double num2 = 0.0;
+                                double t1 = 0.0;
+                                double t2 = 0.0;
                                 // TC chooses which of the three byte pairs is shown. Any other TC
                                 // value leaves both readings at 0.0, which the code below displays
                                 // as None.
@@ -72,53 +72,53 @@ namespace 多级参数放大
                                 {
                                     // Each value is a big-endian 16-bit count in hundredths. For
                                     // example, bytes 0x09 0xC4 give 2500, which displays as 25.00.
-                                    num = (double)((int)array[6] * 256 + (int)array[7]) / 100.0;
-                                    num2 = (double)((int)array[8] * 256 + (int)array[9]) / 100.0;
+                                    t1 = (data[6] * 256 + data[7]) / 100.0;
+                                    t2 = (data[8] * 256 + data[9]) / 100.0;
                                 }
                                 else if (SerialPort.TC == 1)
                                 {
-                                    num = (double)((int)array[10] * 256 + (int)array[11]) / 100.0;
-                                    num2 = (double)((int)array[12] * 256 + (int)array[13]) / 100.0;
+                                    t1 = (data[10] * 256 + data[11]) / 100.0;
+                                    t2 = (data[12] * 256 + data[13]) / 100.0;
                                 }
                                 else if (SerialPort.TC == 2)
                                 {
-                                    num = (double)((int)array[14] * 256 + (int)array[15]) / 100.0;
-                                    num2 = (double)((int)array[16] * 256 + (int)array[17]) / 100.0;
+                                    t1 = (data[14] * 256 + data[15]) / 100.0;
+                                    t2 = (data[16] * 256 + data[17]) / 100.0;
                                 }
 
                                 // A reading of exactly zero is treated as no sensor, so it shows
                                 // None and clears that series instead of plotting a zero.
-                                if (num == 0.0)
+                                if (t1 == 0.0)
                                 {
                                     temp_Mcu.Tb1.Text = "None";
                                     temp_Mcu.chart1.Series[0].Points.Clear();
                                 }
                                 else
                                 {
-                                    temp_Mcu.chart1.Series[0].Points.AddY(Convert.ToDouble(num));
+                                    temp_Mcu.chart1.Series[0].Points.AddY(t1);
                                     // The chart keeps at most 1000 points per series, with the
                                     // oldest removed first.
                                     while (temp_Mcu.chart1.Series[0].Points.Count > 1000)
                                     {
                                         temp_Mcu.chart1.Series[0].Points.RemoveAt(0);
                                     }
-                                    temp_Mcu.Tb1.Text = num.ToString();
+                                    temp_Mcu.Tb1.Text = t1.ToString();
                                 }
 
 
-                                if (num2 == 0.0)
+                                if (t2 == 0.0)
                                 {
                                     temp_Mcu.Tb3.Text = "None";
                                     temp_Mcu.chart1.Series[1].Points.Clear();
                                 }
                                 else
                                 {
-                                    temp_Mcu.chart1.Series[1].Points.AddY(Convert.ToDouble(num2));
+                                    temp_Mcu.chart1.Series[1].Points.AddY(t2);
                                     while (temp_Mcu.chart1.Series[1].Points.Count > 1000)
                                     {
                                         temp_Mcu.chart1.Series[1].Points.RemoveAt(0);
                                     }
-                                    temp_Mcu.Tb3.Text = num2.ToString();
+                                    temp_Mcu.Tb3.Text = t2.ToString();
                                 }
 
                             }
@@ -127,39 +127,39 @@ namespace 多级参数放大
 
                     case 46:
                         //查询通用参数
-                        if (array[3].ToString("X2") == "40")
+                        if (data[3].ToString("X2") == "40")
                         {
 
-                            SerialPort.MYbyte29 = array[30];
+                            SerialPort.MYbyte29 = data[30];
                             // These two slots are addressed from the end of MYbyte12, so they
                             // follow that buffer's length rather than a fixed index.
-                            SerialPort.MYbyte12[SerialPort.MYbyte12.Length - 7] = array[29];
-                            currenbut = array[29];
-                            SerialPort.MYbyte12[SerialPort.MYbyte12.Length - 5] = array[32];
+                            SerialPort.MYbyte12[SerialPort.MYbyte12.Length - 7] = data[29];
+                            currenbut = data[29];
+                            SerialPort.MYbyte12[SerialPort.MYbyte12.Length - 5] = data[32];
                             Tbb2.Text = Language(22);
-                            string text = "";
-                            int num;
+                            string configText = "";
+                            int lastIndex;
                             // Copies frame bytes 5 to 19 into the same indexes of MYbyte12 and
                             // builds a 15-character ASCII string from them.
-                            for (int i = 5; i < 20; i = num + 1)
+                            for (int i = 5; i < 20; i = lastIndex + 1)
                             {
-                                SerialPort.MYbyte12[i] = array[i];
-                                text += Convert.ToString(Encoding.ASCII.GetString(array, i, 1));
-                                num = i;
+                                SerialPort.MYbyte12[i] = data[i];
+                                configText += Encoding.ASCII.GetString(data, i, 1);
+                                lastIndex = i;
                             }
-                            string text2 = "";
+                            string serialNumber = "";
                             // Bytes 21 to 28 give an 8-character ASCII field, which is appended to
                             // the label text and also mirrored into MYbyte12.
-                            for (int j = 21; j <= 28; j = num + 1)
+                            for (int i = 21; i <= 28; i = lastIndex + 1)
                             {
-                                text2 += Convert.ToString(Encoding.ASCII.GetString(array, j, 1));
-                                SerialPort.MYbyte12[j] = array[j];
-                                num = j;
+                                serialNumber += Encoding.ASCII.GetString(data, i, 1);
+                                SerialPort.MYbyte12[i] = data[i];
+                                lastIndex = i;
                             }
 
                             SerialPort.GeneraParameters[1] = Tbb2.Text;
 
-                            SerialPort.GeneraParameters[1] = text2;
+                            SerialPort.GeneraParameters[1] = serialNumber;
                             Tbb2.Text = Tbb2.Text + SerialPort.GeneraParameters[1];
                             // Subscribers are notified only after GeneraParameters and MYbyte12
                             // have been filled, so they read this frame's values.
@@ -176,7 +176,7 @@ namespace 多级参数放大
                             // match sets the flag. Any differing frame restarts the run.
                             if (!SystemRead)
                             {
-                                if (System_Value.SequenceEqual(array))
+                                if (System_Value.SequenceEqual(data))
                                 {
                                     if (System_Value_Cout >= 3)
                                     {
@@ -192,7 +192,7 @@ namespace 多级参数放大
                                     // This keeps a reference to the dequeued frame itself, so
                                     // later comparisons are against that exact array object's
                                     // contents.
-                                    System_Value = array;
+                                    System_Value = data;
                                     System_Value_Cout = 0;
                                 }
                             }
@@ -200,50 +200,50 @@ namespace 多级参数放大
                         break;
                     case 55:
                         //查询驱动参数
-                        if (array[3].ToString("X2") == "41")
+                        if (data[3].ToString("X2") == "41")
                         {
 
                             // The three stage blocks start at bytes 5, 20 and 35, each 15 bytes
                             // apart, with matching offsets inside each block. MYbyte32 receives a
                             // copy of stage one's bytes.
-                            SerialPort.MYbyte17[7] = array[6];
-                            SerialPort.MYbyte17[8] = array[7];
-                            SerialPort.MYbyte17[9] = array[10];
-                            SerialPort.MYbyte17[10] = array[11];
-                            SerialPort.MYbyte17[11] = array[12];
-                            SerialPort.MYbyte17[12] = array[16];
-                            SerialPort.MYbyte17[13] = array[17];
-                            SerialPort.MYbyte32[9] = array[10];
-                            SerialPort.MYbyte32[10] = array[11];
-                            SerialPort.MYbyte32[11] = array[12];
-                            SerialPort.MYbyte32[12] = array[16];
-                            SerialPort.MYbyte32[13] = array[17];
-                            SerialPort.MYbyte32[6] = array[5];
+                            SerialPort.MYbyte17[7] = data[6];
+                            SerialPort.MYbyte17[8] = data[7];
+                            SerialPort.MYbyte17[9] = data[10];
+                            SerialPort.MYbyte17[10] = data[11];
+                            SerialPort.MYbyte17[11] = data[12];
+                            SerialPort.MYbyte17[12] = data[16];
+                            SerialPort.MYbyte17[13] = data[17];
+                            SerialPort.MYbyte32[9] = data[10];
+                            SerialPort.MYbyte32[10] = data[11];
+                            SerialPort.MYbyte32[11] = data[12];
+                            SerialPort.MYbyte32[12] = data[16];
+                            SerialPort.MYbyte32[13] = data[17];
+                            SerialPort.MYbyte32[6] = data[5];
                             // P1_data, P2_data and P3_data are big-endian hundredths. For example,
                             // 0x01 0x2C gives 300, which is 3.00.
-                            SerialPort.P1_data = (float)((int)SerialPort.MYbyte17[7] * 256 + (int)SerialPort.MYbyte17[8]) * 1f / 100f;
+                            SerialPort.P1_data = (SerialPort.MYbyte17[7] * 256 + SerialPort.MYbyte17[8]) / 100f;
 
 
-                            SerialPort.MYbyte18[7] = array[21];
-                            SerialPort.MYbyte18[8] = array[22];
-                            SerialPort.MYbyte18[9] = array[25];
-                            SerialPort.MYbyte18[10] = array[26];
-                            SerialPort.MYbyte18[11] = array[27];
-                            SerialPort.MYbyte18[12] = array[31];
-                            SerialPort.MYbyte18[13] = array[32];
-                            SerialPort.P2_data = (float)((int)SerialPort.MYbyte18[7] * 256 + (int)SerialPort.MYbyte18[8]) * 1f / 100f;
+                            SerialPort.MYbyte18[7] = data[21];
+                            SerialPort.MYbyte18[8] = data[22];
+                            SerialPort.MYbyte18[9] = data[25];
+                            SerialPort.MYbyte18[10] = data[26];
+                            SerialPort.MYbyte18[11] = data[27];
+                            SerialPort.MYbyte18[12] = data[31];
+                            SerialPort.MYbyte18[13] = data[32];
+                            SerialPort.P2_data = (SerialPort.MYbyte18[7] * 256 + SerialPort.MYbyte18[8]) / 100f;
 
 
-                            SerialPort.MYbyte19[7] = array[36];
-                            SerialPort.MYbyte19[8] = array[37];
-                            SerialPort.MYbyte19[9] = array[40];
-                            SerialPort.MYbyte19[10] = array[41];
-                            SerialPort.MYbyte19[11] = array[42];
-                            SerialPort.MYbyte19[12] = array[46];
-                            SerialPort.MYbyte19[13] = array[47];
+                            SerialPort.MYbyte19[7] = data[36];
+                            SerialPort.MYbyte19[8] = data[37];
+                            SerialPort.MYbyte19[9] = data[40];
+                            SerialPort.MYbyte19[10] = data[41];
+                            SerialPort.MYbyte19[11] = data[42];
+                            SerialPort.MYbyte19[12] = data[46];
+                            SerialPort.MYbyte19[13] = data[47];
 
 
-                            SerialPort.P3_data = (float)((int)SerialPort.MYbyte19[7] * 256 + (int)SerialPort.MYbyte19[8]) * 1f / 100f;
+                            SerialPort.P3_data = (SerialPort.MYbyte19[7] * 256 + SerialPort.MYbyte19[8]) / 100f;
 
 
 
@@ -253,7 +253,7 @@ namespace 多级参数放大
                             // identical frames arrive back to back.
                             if (!DriveRead)
                             {
-                                if (Drive_Value.SequenceEqual(array))
+                                if (Drive_Value.SequenceEqual(data))
                                 {
                                     if (Drive_Value_Cout >= 3)
                                         DriveRead = true;
@@ -262,7 +262,7 @@ namespace 多级参数放大
                                 }
                                 else
                                 {
-                                    Drive_Value = array;
+                                    Drive_Value = data;
                                     Drive_Value_Cout = 0;
 
                                 }
@@ -334,59 +334,59 @@ namespace 多级参数放大
                         break;
                     case 93:
                         //查询探测器参数
-                        if (array[3].ToString("X2") == "42")
+                        if (data[3].ToString("X2") == "42")
                         {
                             // The four detector blocks are 19 bytes each, spaced 21 bytes apart in
                             // the frame. Each block is copied so that it starts at index 6 of its
                             // own buffer.
-                            for (int k = 5; k <= 23; k++)
+                            for (int i = 5; i <= 23; i++)
                             {
-                                SerialPort.MYbyte20[k + 1] = array[k];
+                                SerialPort.MYbyte20[i + 1] = data[i];
                             }
-                            for (int l = 26; l <= 44; l++)
+                            for (int i = 26; i <= 44; i++)
                             {
-                                SerialPort.MYbyte21[l - 20] = array[l];
+                                SerialPort.MYbyte21[i - 20] = data[i];
                             }
-                            for (int m = 47; m <= 65; m++)
+                            for (int i = 47; i <= 65; i++)
                             {
-                                SerialPort.MYbyte22[m - 41] = array[m];
+                                SerialPort.MYbyte22[i - 41] = data[i];
                             }
-                            for (int n = 68; n <= 86; n++)
+                            for (int i = 68; i <= 86; i++)
                             {
-                                SerialPort.MYbyte23[n - 62] = array[n];
+                                SerialPort.MYbyte23[i - 62] = data[i];
                             }
                             PDRead = true;
                         }
                         break;
                     case 62:
                         //查询温度参数
-                        if (array[3].ToString("X2") == "43")
+                        if (data[3].ToString("X2") == "43")
                         {
                             // Only the low four bits of byte 5 drive the temperature box enables;
                             // TTb1 follows bit 0 and TTb4 follows bit 3. The whole byte is still
                             // stored in MYbyte13 and MYbyte24.
-                            int num3 = array[5] & 128;
-                            int num4 = array[5] & 64;
-                            int num5 = array[5] & 32;
-                            int num6 = array[5] & 16;
-                            int num7 = array[5] & 8;
-                            int num8 = array[5] & 4;
-                            int num9 = array[5] & 2;
-                            int num10 = array[5] & 1;
-                            SerialPort.MYbyte13[5] = array[5];
-                            if (num10 != 0) { TTb1.Enabled = true; } else { TTb1.Enabled = false; }
-                            if (num9 != 0) { TTb2.Enabled = true; } else { TTb2.Enabled = false; }
-                            if (num8 != 0) { TTb3.Enabled = true; } else { TTb3.Enabled = false; }
-                            if (num7 != 0) { TTb4.Enabled = true; } else { TTb4.Enabled = false; }
-                            SerialPort.MYbyte24[5] = array[5];
-                            SerialPort.MYbyte24[6] = array[8];
-                            SerialPort.MYbyte24[7] = array[9];
+                            int MSB = data[5] & 128;
+                            int b7 = data[5] & 64;
+                            int b6 = data[5] & 32;
+                            int b5 = data[5] & 16;
+                            int b4 = data[5] & 8;
+                            int b3 = data[5] & 4;
+                            int b2 = data[5] & 2;
+                            int b1 = data[5] & 1;
+                            SerialPort.MYbyte13[5] = data[5];
+                            if (b1 != 0) { TTb1.Enabled = true; } else { TTb1.Enabled = false; }
+                            if (b2 != 0) { TTb2.Enabled = true; } else { TTb2.Enabled = false; }
+                            if (b3 != 0) { TTb3.Enabled = true; } else { TTb3.Enabled = false; }
+                            if (b4 != 0) { TTb4.Enabled = true; } else { TTb4.Enabled = false; }
+                            SerialPort.MYbyte24[5] = data[5];
+                            SerialPort.MYbyte24[6] = data[8];
+                            SerialPort.MYbyte24[7] = data[9];
                             // This copies two 16-byte runs, frame 10 to 25 into MYbyte24 8 to 23,
                             // and frame 26 to 41 into MYbyte24 24 to 39.
-                            for (int i1 = 10; i1 <= 25; i1++)
+                            for (int i = 10; i <= 25; i++)
                             {
-                                SerialPort.MYbyte24[i1 - 2] = array[i1];
-                                SerialPort.MYbyte24[i1 + 14] = array[i1 + 16];
+                                SerialPort.MYbyte24[i - 2] = data[i];
+                                SerialPort.MYbyte24[i + 14] = data[i + 16];
                             }
                             TempRead = true;
                             if (SerialPort.OPSPture == 24)
@@ -400,14 +400,14 @@ namespace 多级参数放大
                         //查询反馈参数
                         try
                         {
-                        if (array[3].ToString("X2") == "44")
+                        if (data[3].ToString("X2") == "44")
                         {
 
                             // Bit 0 of byte 5 drives Bt1 and bit 1 drives Bt2; image index 3 marks
                             // on and 0 marks off.
-                            Power = array[5];
+                            Power = data[5];
                             //光功率开关
-                            if ((array[5] & 1) != 0)
+                            if ((data[5] & 1) != 0)
                             {
                                 Bt1.ImageIndex = 3;
                             }
@@ -416,7 +416,7 @@ namespace 多级参数放大
                                 Bt1.ImageIndex = 0;
                             }
 
-                            if ((array[5] & 2) != 0)
+                            if ((data[5] & 2) != 0)
                             {
                                 Bt2.ImageIndex = 3;
                             }
@@ -425,17 +425,17 @@ namespace 多级参数放大
                                 Bt2.ImageIndex = 0;
                             }
 
-                            float num11 = 0f;
-                            float num12 = 0f;
-                            float num13 = 0f;
+                            float f1 = 0f;
+                            float f2 = 0f;
+                            float f3 = 0f;
 
-                            num11 = (float)((int)array[12] * 256 + (int)array[13]) * 1f / 100f;
-                            num12 = (float)((int)array[19] * 256 + (int)array[20]) * 1f / 100f;
-                            num13 = (float)((int)array[26] * 256 + (int)array[27]) * 1f / 100f;
+                            f1 = (data[12] * 256 + data[13]) / 100f;
+                            f2 = (data[19] * 256 + data[20]) / 100f;
+                            f3 = (data[26] * 256 + data[27]) / 100f;
 
                             // While any of the three currents is above zero, the general and drive
                             // settings menus stay disabled and PM100Data is marked ON.
-                            if (num11 > 0f || num12 > 0f || num13 > 0f)
+                            if (f1 > 0f || f2 > 0f || f3 > 0f)
                             {
                                 ovalShape4.FillColor = Color.DarkGreen;
                                 ovalShape4.FillGradientColor = Color.Lime;
@@ -451,67 +451,67 @@ namespace 多级参数放大
                                 ovalShape4.FillGradientColor = Color.LightGray;
                                 PM100Data.Make = "OFF";
                             }
-                            ATb1.Text = num11.ToString();
-                            ATb2.Text = num12.ToString();
-                            Atb3.Text = num13.ToString();
+                            ATb1.Text = f1.ToString();
+                            ATb2.Text = f2.ToString();
+                            Atb3.Text = f3.ToString();
                             // MaxPower is a big-endian 16-bit value from bytes 29 and 30.
-                            MaxPower = (int)array[29] << 8 | (int)array[30];
+                            MaxPower = data[29] << 8 | data[30];
 
-                            int num14 = 0;
-                            int num15 = 0;
-                            int num16 = 0;
-                            int num17 = 0;
-                            int num18 = 0;
+                            int PD1 = 0;
+                            int PD2 = 0;
+                            int PD3 = 0;
+                            int PD4 = 0;
+                            int PD5 = 0;
                             // The five photodiode readings are raw big-endian 16-bit counts with
                             // no scaling. The fifth reading comes from bytes 65 and 66, apart from
                             // the first four.
-                            num14 = (int)array[33] * 256 + (int)array[34];
-                            num15 = (int)array[35] * 256 + (int)array[36];
-                            num16 = (int)array[37] * 256 + (int)array[38];
-                            num17 = (int)array[39] * 256 + (int)array[40];
-                            num18 = (int)array[65] * 256 + (int)array[66];
+                            PD1 = data[33] * 256 + data[34];
+                            PD2 = data[35] * 256 + data[36];
+                            PD3 = data[37] * 256 + data[38];
+                            PD4 = data[39] * 256 + data[40];
+                            PD5 = data[65] * 256 + data[66];
 
                             //新增PD读
-                            dbManager.EnqueuePdData(num14, num15, num16, num17, num18);
-                            PdTb1.Text = num14.ToString();
-                            PdTb2.Text = num15.ToString();
-                            PdTb3.Text = num16.ToString();
-                            PdTb4.Text = num17.ToString();
+                            dbManager.EnqueuePdData(PD1, PD2, PD3, PD4, PD5);
+                            PdTb1.Text = PD1.ToString();
+                            PdTb2.Text = PD2.ToString();
+                            PdTb3.Text = PD3.ToString();
+                            PdTb4.Text = PD4.ToString();
                             // When PdTb5 is disabled it shows 0, and the log below then records 0
                             // rather than the raw reading.
                             if (PdTb5.Enabled)
-                                PdTb5.Text = num18.ToString();
+                                PdTb5.Text = PD5.ToString();
                             else
                                 PdTb5.Text = "0";
 
                             // The log file is opened, appended to and closed on every frame,
                             // giving one timestamped line per feedback reply.
-                            using (StreamWriter TestFile5 = new StreamWriter(filePath_PDTB5, append: true))
+                            using (StreamWriter writer = new StreamWriter(filePath_PDTB5, append: true))
                             {
-                                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                                string text4 = time + " - " + PdTb5.Text;
-                                TestFile5.WriteLine(text4);
+                                string timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                string entry = timestamp + " - " + PdTb5.Text;
+                                writer.WriteLine(entry);
                             }
 
-                            using (StreamWriter TestFile3 = new StreamWriter(filePath_PDTB3, append: true))
+                            using (StreamWriter writer = new StreamWriter(filePath_PDTB3, append: true))
                             {
-                                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                                string text3 = time + " - " + PdTb3.Text;
-                                TestFile3.WriteLine(text3);
+                                string timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                string entry = timestamp + " - " + PdTb3.Text;
+                                writer.WriteLine(entry);
                             }
 
-                            int num19 = 0;
-                            int num20 = 0;
-                            int num21 = 0;
-                            int num22 = 0;
+                            int pd1Status = 0;
+                            int pd2Status = 0;
+                            int pd3Status = 0;
+                            int pd4Status = 0;
                             // Mask 112 keeps bits 4 to 6, the three alarm bits of each photodiode
                             // status byte. Only when all four bytes are clear is the PD lamp
                             // green.
-                            num19 = array[41] & 112;
-                            num20 = array[42] & 112;
-                            num21 = array[43] & 112;
-                            num22 = array[44] & 112;
-                            if (num19 == 0 && num20 == 0 && num21 == 0 && num22 == 0)
+                            pd1Status = data[41] & 112;
+                            pd2Status = data[42] & 112;
+                            pd3Status = data[43] & 112;
+                            pd4Status = data[44] & 112;
+                            if (pd1Status == 0 && pd2Status == 0 && pd3Status == 0 && pd4Status == 0)
                             {
                                 ovalShape3.FillColor = Color.DarkGreen;
                                 ovalShape3.FillGradientColor = Color.Lime;
@@ -523,7 +523,7 @@ namespace 多级参数放大
                             }
                             //PD1
 
-                            if ((array[41] & 64) != 0)
+                            if ((data[41] & 64) != 0)
                             {
                                 // PdError latches each alarm, so its message appears once when the
                                 // bit first sets. The latch is re-armed only after a frame with
@@ -540,7 +540,7 @@ namespace 多级参数放大
                                 PdError[0, 0] = 0;
                             }
 
-                            if ((array[41] & 32) != 0)
+                            if ((data[41] & 32) != 0)
                             {
                                 if (PdError[0, 1] == 0)
                                 {
@@ -554,7 +554,7 @@ namespace 多级参数放大
                             {
                                 PdError[0, 1] = 0;
                             }
-                            if ((array[41] & 16) != 0)
+                            if ((data[41] & 16) != 0)
                             {
                                 if (PdError[0, 2] == 0)
                                 {
@@ -569,8 +569,8 @@ namespace 多级参数放大
                             }
 
                             // Bit 0 of each status byte is the enable for its photodiode box.
-                            num19 = array[41] & 1;
-                            if (num19 == 0)
+                            pd1Status = data[41] & 1;
+                            if (pd1Status == 0)
                             {
                                 PdTb1.Enabled = false;
                             }
@@ -579,7 +579,7 @@ namespace 多级参数放大
                                 PdTb1.Enabled = true;
                             }
                             //PD2
-                            if ((array[42] & 64) != 0)
+                            if ((data[42] & 64) != 0)
                             {
                                 if (PdError[1, 0] == 0)
                                 {
@@ -594,7 +594,7 @@ namespace 多级参数放大
                                 PdError[1, 0] = 0;
                             }
 
-                            if ((array[42] & 32) != 0)
+                            if ((data[42] & 32) != 0)
                             {
                                 if (PdError[1, 1] == 0)
                                 {
@@ -608,7 +608,7 @@ namespace 多级参数放大
                             {
                                 PdError[1, 1] = 0;
                             }
-                            if ((array[42] & 16) != 0)
+                            if ((data[42] & 16) != 0)
                             {
                                 if (PdError[1, 2] == 0)
                                 {
@@ -622,8 +622,8 @@ namespace 多级参数放大
                                 PdError[1, 2] = 0;
                             }
 
-                            num20 = array[42] & 1;
-                            if (num20 == 0)
+                            pd2Status = data[42] & 1;
+                            if (pd2Status == 0)
                             {
                                 PdTb2.Enabled = false;
                             }
@@ -632,7 +632,7 @@ namespace 多级参数放大
                                 PdTb2.Enabled = true;
                             }
                             //PD3
-                            if ((array[43] & 64) != 0)
+                            if ((data[43] & 64) != 0)
                             {
                                 if (PdError[2, 0] == 0)
                                 {
@@ -647,7 +647,7 @@ namespace 多级参数放大
                                 PdError[2, 0] = 0;
                             }
 
-                            if ((array[43] & 32) != 0)
+                            if ((data[43] & 32) != 0)
                             {
                                 if (PdError[2, 1] == 0)
                                 {
@@ -661,7 +661,7 @@ namespace 多级参数放大
                             {
                                 PdError[2, 1] = 0;
                             }
-                            if ((array[43] & 16) != 0)
+                            if ((data[43] & 16) != 0)
                             {
                                 if (PdError[2, 2] == 0)
                                 {
@@ -675,8 +675,8 @@ namespace 多级参数放大
                                 PdError[2, 2] = 0;
                             }
 
-                            num21 = array[43] & 1;
-                            if (num21 == 0)
+                            pd3Status = data[43] & 1;
+                            if (pd3Status == 0)
                             {
                                 PdTb3.Enabled = false;
                             }
@@ -685,7 +685,7 @@ namespace 多级参数放大
                                 PdTb3.Enabled = true;
                             }
                             // PD4
-                            if ((array[44] & 64) != 0)
+                            if ((data[44] & 64) != 0)
                             {
                                 if (PdError[3, 0] == 0)
                                 {
@@ -700,7 +700,7 @@ namespace 多级参数放大
                                 PdError[3, 0] = 0;
                             }
 
-                            if ((array[44] & 32) != 0)
+                            if ((data[44] & 32) != 0)
                             {
                                 if (PdError[3, 1] == 0)
                                 {
@@ -714,7 +714,7 @@ namespace 多级参数放大
                             {
                                 PdError[3, 1] = 0;
                             }
-                            if ((array[44] & 16) != 0)
+                            if ((data[44] & 16) != 0)
                             {
                                 if (PdError[3, 2] == 0)
                                 {
@@ -728,8 +728,8 @@ namespace 多级参数放大
                                 PdError[3, 2] = 0;
                             }
 
-                            num22 = array[44] & 1;
-                            if (num22 == 0)
+                            pd4Status = data[44] & 1;
+                            if (pd4Status == 0)
                             {
                                 PdTb4.Enabled = false;
                             }
@@ -740,49 +740,49 @@ namespace 多级参数放大
 
 
 
-                            double num23 = 0.0;
-                            double num24 = 0.0;
-                            double num25 = 0.0;
-                            double num26 = 0.0;
+                            double t1 = 0.0;
+                            double t2 = 0.0;
+                            double t3 = 0.0;
+                            double t4 = 0.0;
                             // The temperatures are big-endian hundredths from bytes 47 to 54, two
                             // bytes per channel.
-                            num23 = (float)((int)array[47] * 256 + (int)array[48]) * 1f / 100f;
-                            num24 = (float)((int)array[49] * 256 + (int)array[50]) * 1f / 100f;
-                            num25 = (float)((int)array[51] * 256 + (int)array[52]) * 1f / 100f;
-                            num26 = (float)((int)array[53] * 256 + (int)array[54]) * 1f / 100f;
+                            t1 = (data[47] * 256 + data[48]) / 100f;
+                            t2 = (data[49] * 256 + data[50]) / 100f;
+                            t3 = (data[51] * 256 + data[52]) / 100f;
+                            t4 = (data[53] * 256 + data[54]) / 100f;
 
-                            TTb1.Text = num23.ToString();
-                            TTb2.Text = num24.ToString();
-                            TTb3.Text = num25.ToString();
-                            TTb4.Text = num26.ToString();
+                            TTb1.Text = t1.ToString();
+                            TTb2.Text = t2.ToString();
+                            TTb3.Text = t3.ToString();
+                            TTb4.Text = t4.ToString();
 
                             //新增温度读
-                            dbManager.EnqueueTempData(num23, num24, num25, num26);
+                            dbManager.EnqueueTempData(t1, t2, t3, t4);
 
                             // The humidity label uses the same hundredths scaling and is appended
                             // to its own log file on every frame.
-                            label_RH.Text = ((float)((int)array[55] * 256 + (int)array[56]) * 1f / 100f).ToString();
-                            using (StreamWriter TestFile4 = new StreamWriter(filePath_RH, true))
+                            label_RH.Text = ((data[55] * 256 + data[56]) / 100f).ToString();
+                            using (StreamWriter writer = new StreamWriter(filePath_RH, true))
                             {
-                                string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                                string text4 = time + " - " + label_RH.Text;
-                                TestFile4.WriteLine(text4);
+                                string timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                string entry = timestamp + " - " + label_RH.Text;
+                                writer.WriteLine(entry);
                             }
 
-                            int num28 = 0;
-                            int num29 = 0;
+                            int alarmHigh = 0;
+                            int alarmLow = 0;
                             // The high byte, byte 45, and the low byte, byte 46, are split for the
                             // per-bit checks below. The combined 16-bit value lights the alarm
                             // lamp red when any bit is set.
-                            num28 = ((int)array[45] * 256 + (int)array[46]) >> 8;
-                            num29 = ((int)array[45] * 256 + (int)array[46]) & 0xff;
-                            var num30 = ((int)array[45] * 256 + (int)array[46]) & 0xffff;
+                            alarmHigh = (data[45] * 256 + data[46]) >> 8;
+                            alarmLow = (data[45] * 256 + data[46]) & 0xff;
+                            var alarmWord = (data[45] * 256 + data[46]) & 0xffff;
 
                             // PowerRatio is a big-endian 16-bit value from bytes 31 and 32.
-                            PowerRatio = (int)array[31] << 8 | (int)array[32];
+                            PowerRatio = data[31] << 8 | data[32];
                             label_Ratio.Text = (PowerRatio / 10d).ToString();//label_Ratio
 
-                            Power1 = (int)array[67] << 8 | (int)array[68];
+                            Power1 = data[67] << 8 | data[68];
                             // In power mode 1 the raw value is divided by 1,000,000 and shown to
                             // three decimals, so 12345 shows 0.012. Otherwise it is divided by
                             // 100, so 12345 shows 123.45.
@@ -795,23 +795,23 @@ namespace 多级参数放大
                                 label_Power.Text = (Power1 / 100.0).ToString();
                             }
 
-                            int num31 = num28 & 128;
-                            int num32 = num28 & 64;
-                            int num33 = num28 & 32;
-                            int num34 = num28 & 16;
-                            int num35 = num28 & 8;
-                            int num36 = num28 & 4;
-                            int num37 = num28 & 2;
-                            int num38 = num28 & 1;
-                            int num39 = num29 & 128;
-                            int num40 = num29 & 64;
-                            int num41 = num29 & 32;
-                            int num42 = num29 & 16;
-                            int num43 = num29 & 8;
-                            int num44 = num29 & 4;
-                            int num45 = num29 & 2;
-                            int num46 = num29 & 1;
-                            if (num30 != 0)
+                            int highBit7 = alarmHigh & 128;
+                            int highBit6 = alarmHigh & 64;
+                            int highBit5 = alarmHigh & 32;
+                            int highBit4 = alarmHigh & 16;
+                            int highBit3 = alarmHigh & 8;
+                            int highBit2 = alarmHigh & 4;
+                            int highBit1 = alarmHigh & 2;
+                            int highBit0 = alarmHigh & 1;
+                            int lowBit7 = alarmLow & 128;
+                            int lowBit6 = alarmLow & 64;
+                            int lowBit5 = alarmLow & 32;
+                            int lowBit4 = alarmLow & 16;
+                            int lowBit3 = alarmLow & 8;
+                            int lowBit2 = alarmLow & 4;
+                            int lowBit1 = alarmLow & 2;
+                            int lowBit0 = alarmLow & 1;
+                            if (alarmWord != 0)
                             {
                                 ovalShape1.FillColor = Color.DarkRed;
                                 ovalShape1.FillGradientColor = Color.Red;
@@ -823,26 +823,26 @@ namespace 多级参数放大
                             }
                             // Bits 4 to 7 of both status bytes have no latch, so their messages
                             // repeat on every frame while the bit stays set.
-                            if (num31 != 0)
+                            if (highBit7 != 0)
                             {
                                 Set_text(Language(71));
                             }
-                            if (num32 != 0)
+                            if (highBit6 != 0)
                             {
                                 Set_text(Language(70));
                             }
-                            if (num33 != 0)
+                            if (highBit5 != 0)
                             {
                                 Set_text(Language(69));
                             }
-                            if (num34 != 0)
+                            if (highBit4 != 0)
                             {
                                 Set_text(Language(68));
                             }
                             // Bits 0 to 3 of the high byte latch in TempError column 1, and bits 0
                             // to 3 of the low byte in column 0. Bit 0 maps to TTb1 and bit 3 to
                             // TTb4.
-                            if (num35 != 0)
+                            if (highBit3 != 0)
                             {
                                 //温度4超上限
                                 if (TempError[3, 1] == 0)
@@ -855,7 +855,7 @@ namespace 多级参数放大
                             {
                                 TempError[3, 1] = 0;
                             }
-                            if (num36 != 0)
+                            if (highBit2 != 0)
                             {
                                 //温度3超上限
                                 if (TempError[2, 1] == 0)
@@ -870,7 +870,7 @@ namespace 多级参数放大
                                 TempError[2, 1] = 0;
                             }
 
-                            if (num37 != 0)
+                            if (highBit1 != 0)
                             {
                                 //温度2超上限
                                 if (TempError[1, 1] == 0)
@@ -885,7 +885,7 @@ namespace 多级参数放大
                                 TempError[1, 1] = 0;
                             }
 
-                            if (num38 != 0)
+                            if (highBit0 != 0)
                             {
 
                                 if (TempError[0, 1] == 0)
@@ -899,23 +899,23 @@ namespace 多级参数放大
                             {
                                 TempError[0, 1] = 0;
                             }
-                            if (num39 != 0)
+                            if (lowBit7 != 0)
                             {
                                 Set_text(Language(63));
                             }
-                            if (num40 != 0)
+                            if (lowBit6 != 0)
                             {
                                 Set_text(Language(62));
                             }
-                            if (num41 != 0)
+                            if (lowBit5 != 0)
                             {
                                 Set_text(Language(61));
                             }
-                            if (num42 != 0)
+                            if (lowBit4 != 0)
                             {
                                 Set_text(Language(60));
                             }
-                            if (num43 != 0)
+                            if (lowBit3 != 0)
                             {
                                 if (TempError[3, 0] == 0)
                                 {
@@ -928,7 +928,7 @@ namespace 多级参数放大
                             {
                                 TempError[3, 0] = 0;
                             }
-                            if (num44 != 0)
+                            if (lowBit2 != 0)
                             {
                                 if (TempError[2, 0] == 0)
                                 {
@@ -942,7 +942,7 @@ namespace 多级参数放大
                                 TempError[2, 0] = 0;
                             }
 
-                            if (num45 != 0)
+                            if (lowBit1 != 0)
                             {
                                 if (TempError[1, 0] == 0)
                                 {
@@ -956,7 +956,7 @@ namespace 多级参数放大
                                 TempError[1, 0] = 0;
                             }
 
-                            if (num46 != 0)
+                            if (lowBit0 != 0)
                             {
 
                                 if (TempError[0, 0] == 0)
@@ -971,16 +971,16 @@ namespace 多级参数放大
                                 TempError[0, 0] = 0;
                             }
 
-                            int num47 = 0;
-                            int num48 = 0;
-                            int num49 = 0;
+                            int stage1On = 0;
+                            int stage2On = 0;
+                            int stage3On = 0;
                             // Byte 9 holds three enable bits for the three stages, bits 0, 1 and
                             // 2, and is also stored in MYbyte6.
-                            SerialPort.MYbyte6[5] = array[9];
-                            num47 = array[9] & 1;
-                            num48 = array[9] & 2;
-                            num49 = array[9] & 4;
-                            if (num47 != 0)
+                            SerialPort.MYbyte6[5] = data[9];
+                            stage1On = data[9] & 1;
+                            stage2On = data[9] & 2;
+                            stage3On = data[9] & 4;
+                            if (stage1On != 0)
                             {
                                 button3.ImageIndex = 3;
                                 ovalShape5.FillColor = Color.DarkGreen;
@@ -1004,7 +1004,7 @@ namespace 多级参数放大
                                 Enable_flag = 0;
                                 batteryIndicator1.Light1 = BatteryIndicator.LightState.Off;
                             }
-                            if (num48 != 0)
+                            if (stage2On != 0)
                             {
                                 ovalShape6.FillColor = Color.DarkGreen;
                                 ovalShape6.FillGradientColor = Color.Lime;
@@ -1017,7 +1017,7 @@ namespace 多级参数放大
                                 ovalShape6.FillGradientColor = Color.LightGray;
                                 batteryIndicator1.Light2 = BatteryIndicator.LightState.Off;
                             }
-                            if (num49 != 0)
+                            if (stage3On != 0)
                             {
                                 ovalShape7.FillColor = Color.DarkGreen;
                                 ovalShape7.FillGradientColor = Color.Lime;
@@ -1036,9 +1036,9 @@ namespace 多级参数放大
                             // High voltage is a 24-bit big-endian value from bytes 14 to 16, so
                             // 0x01 0x00 0x00 gives 65536. Low voltage is 16-bit from bytes 17 and
                             // 18.
-                            highvoltage[0] = (float)((int)array[14] * 65536) + (int)array[15] * 256 + (int)array[16];
+                            highvoltage[0] = data[14] * 65536 + data[15] * 256 + data[16];
                             float[] lowvoltage = new float[3];
-                            lowvoltage[0] = (float)((int)array[17] * 256) + (int)array[18];
+                            lowvoltage[0] = data[17] * 256 + data[18];
 
                             // The voltage boxes are written only while the pdc form exists.
                             if (pdc != null)
@@ -1054,7 +1054,7 @@ namespace 多级参数放大
                         break;
                     case 22:
                         //急停
-                        if (array[3].ToString("X2") == "40")
+                        if (data[3].ToString("X2") == "40")
                         {
                             // The emergency stop reply also triggers SetCurrent after the message,
                             // but only when operation 6 was pending.
@@ -1066,7 +1066,7 @@ namespace 多级参数放大
                             }
                         }
                         //修改密码
-                        else if (array[3].ToString("X2") == "08")
+                        else if (data[3].ToString("X2") == "08")
                         {
                             if (SerialPort.OPSPture == 25)
                             {
@@ -1076,7 +1076,7 @@ namespace 多级参数放大
                         }
                         break;
                     case 24:
-                        if (array[3].ToString("X2") == "4F")
+                        if (data[3].ToString("X2") == "4F")
                         {
                             if (SerialPort.OPSPture == 10)
                             {
@@ -1084,9 +1084,9 @@ namespace 多级参数放大
                                 Set_text(Language(32));//设置设备ID号成功
                             }
                         }
-                        else if (array[3].ToString("X2") == "4C")
+                        else if (data[3].ToString("X2") == "4C")
                         {
-                            System.Console.WriteLine(array.Length);
+                            System.Console.WriteLine(data.Length);
                             if (SerialPort.OPSPture == 16)
                             {
                                 SerialPort.OPSPture = SerialPort.OP.NOP;
@@ -1098,7 +1098,7 @@ namespace 多级参数放大
                         }
                         break;
                     case 25:
-                        if (array[3].ToString("X2") == "08")
+                        if (data[3].ToString("X2") == "08")
                         {
                             if (SerialPort.OPSPture == 25)
                             {
@@ -1106,7 +1106,7 @@ namespace 多级参数放大
                                 SerialPort.OPSPture = SerialPort.OP.NOP;
                             }
                         }
-                        else if (array[3].ToString("X2") == "43")
+                        else if (data[3].ToString("X2") == "43")
                         {
                             if (SerialPort.OPSPture == 29)
                             {
@@ -1121,21 +1121,21 @@ namespace 多级参数放大
                         }
                         break;
                     case 27:
-                        string text5 = "";
+                        string str = "";
 
-                        if (array[3].ToString("X2") == "4C")
+                        if (data[3].ToString("X2") == "4C")
                         {
-                            System.Console.WriteLine(array.Length);
+                            System.Console.WriteLine(data.Length);
                             if (SerialPort.OPSPture == 16)
                             {
                                 // For a 27-byte frame this reads bytes 5 through 22, which is 18
                                 // ASCII characters. That exactly fits the unlock text compared
                                 // below, so any change in frame length shifts the text window.
-                                for (int num50 = 5; num50 < array.Length - 4; num50++)
+                                for (int i = 5; i < data.Length - 4; i++)
                                 {
-                                    text5 += Convert.ToString(Encoding.ASCII.GetString(array, num50, 1));
+                                    str += Encoding.ASCII.GetString(data, i, 1);
                                 }
-                                if (text5 == "Parameter unlocked")
+                                if (str == "Parameter unlocked")
                                 {
                                     //密码正确，跳转对应界面
                                     if (SerialPort.FormSwitch == 1)
@@ -1184,34 +1184,33 @@ namespace 多级参数放大
                         break;
                     case 29:
                         {
-                            if (array[3].ToString("X2") == "CD")
+                            if (data[3].ToString("X2") == "CD")
                             {
-                                int num = 5;
-                                byte[] array2 = new byte[8];
+                                int index = 5;
+                                byte[] flagcode = new byte[8];
                                 for (int i = 0; i < 8; i++)
                                 {
-                                    array2[i] = array[num++];
+                                    flagcode[i] = data[index++];
                                 }
                                 // The first multiplier is a 24-bit big-endian value from bytes 13
                                 // to 15, followed by a one-byte state. The second multiplier and
                                 // the offset are 16-bit values, each followed by a one-byte state.
-                                int num2 = array[num++] << 16;
-                                int 倍数1 = num2 | (int)array[num++] << 8;
-                                倍数1 |= array[num++];
-                                int 倍数上限状态1 = array[num++];
+                                int 倍数1 = data[index++] << 16 | data[index++] << 8;
+                                倍数1 |= data[index++];
+                                int 倍数上限状态1 = data[index++];
                                 Tlab1.Text = Language(79) + 倍数1.ToString() + ":" + 倍数上限状态1.ToString();
 
-                                int 倍数2 = array[num++] << 8 | array[num++];
+                                int 倍数2 = data[index++] << 8 | data[index++];
 
-                                toolStripStatusLabel2.Text = Language(84) + 倍数2.ToString() + ":" + array[num++].ToString();
+                                toolStripStatusLabel2.Text = Language(84) + 倍数2.ToString() + ":" + data[index++].ToString();
 
-                                int 偏移量1 = array[num++] << 8 | array[num++];
-                                toolStripStatusLabel1.Text = Language(85) + 偏移量1 + ":" + array[num++];
+                                int 偏移量1 = data[index++] << 8 | data[index++];
+                                toolStripStatusLabel1.Text = Language(85) + 偏移量1 + ":" + data[index++];
                             }
                         }
                         break;
                     case 18:
-                        if (array[3].ToString("X2") == "4E")
+                        if (data[3].ToString("X2") == "4E")
                         {
                             if (SerialPort.OPSPture == 27)
                             {
@@ -1221,7 +1220,7 @@ namespace 多级参数放大
                         }
                         break;
                     case 15:
-                        if (array[3].ToString("X2") == "4E")
+                        if (data[3].ToString("X2") == "4E")
                         {
                             if (SerialPort.OPSPture == 27)
                             {
@@ -1229,10 +1228,10 @@ namespace 多级参数放大
                                 MessageBox.Show("Save ROM Error");
                             }
                         }
-                        if (array[3].ToString("X2") == "61")
+                        if (data[3].ToString("X2") == "61")
                         {
-                            label_Ratio.Text = (((int)array[5] << 8 | (int)array[6]) / 100d).ToString();
-                            if (((int)array[7] & 1) != 0)
+                            label_Ratio.Text = ((data[5] << 8 | data[6]) / 100d).ToString();
+                            if ((data[7] & 1) != 0)
                             {
                                 Bt1.ImageIndex = 3;
                             }
@@ -1241,25 +1240,25 @@ namespace 多级参数放大
                                 Bt1.ImageIndex = 0;
                             }
                             // PowerSet_Flag takes byte 8 as it is, with no check.
-                            PowerSet_Flag = array[8];
+                            PowerSet_Flag = data[8];
                         }
                         break;
                     case 10:
                         //查询开关量
-                        if (array[3].ToString("X2") == "11")
+                        if (data[3].ToString("X2") == "11")
                         {
-                            Send_Switch = array[5];
+                            Send_Switch = data[5];
                         }
                         //设置功率上限
-                        else if (array[3].ToString("X2") == "26")
+                        else if (data[3].ToString("X2") == "26")
                         {
-                            int i1 = array[5];
+                            int level = data[5];
                             if (powerLevel != null)
                             {
                                 // Only values 0 to 5 select an entry; any other value leaves the
                                 // current selection, and the label still copies its text.
                                 // isInitializing is cleared in both cases.
-                                switch (i1)
+                                switch (level)
                                 {
                                     case 0:
                                         powerLevel.comboBox_temp.SelectedIndex = 0;
@@ -1285,19 +1284,19 @@ namespace 多级参数放大
                             }
                         }
                         //接收探头开关状态
-                        else if (array[3].ToString("X2") == "27")
+                        else if (data[3].ToString("X2") == "27")
                         {
-                            int i2 = array[5];
+                            int switchState = data[5];
                             if (powerLevel != null)
                             {
                                 // Values other than 0 and 1 leave the checkbox and label
                                 // unchanged.
-                                if (i2 == 0)
+                                if (switchState == 0)
                                 {
                                     powerLevel.checkBox_On.Checked = false;
                                     powerLevel.label21.Text = "关闭 ！";
                                 }
-                                else if (i2 == 1)
+                                else if (switchState == 1)
                                 {
                                     powerLevel.checkBox_On.Checked = true;
                                     powerLevel.label21.Text = "开启 ！";
@@ -1308,69 +1307,69 @@ namespace 多级参数放大
 
                         break;
                     case 17:
-                        if (array[3].ToString("X2") == "21")
+                        if (data[3].ToString("X2") == "21")
                         {
-                            label_Power.Text = (((int)array[5] << 8 | (int)array[6]) / 1000d).ToString();//功率换算
-                            PowerSet2_Flag = array[10];
+                            label_Power.Text = ((data[5] << 8 | data[6]) / 1000d).ToString();//功率换算
+                            PowerSet2_Flag = data[10];
                         }
                         break;
                     case 61:
-                        if (array[3].ToString("X2") == "73")//获取当前功率百分比的返回数据，数量为61
+                        if (data[3].ToString("X2") == "73")//获取当前功率百分比的返回数据，数量为61
                         {
 
                             // Frame bytes 5 to 56 are copied to the same indexes of Mybyte38.
-                            SerialPort.Mybyte38[0 + 5] = array[0 + 5];
-                            SerialPort.Mybyte38[1 + 5] = array[1 + 5];
-                            SerialPort.Mybyte38[2 + 5] = array[2 + 5];
-                            SerialPort.Mybyte38[3 + 5] = array[3 + 5];
-                            SerialPort.Mybyte38[4 + 5] = array[4 + 5];
-                            SerialPort.Mybyte38[5 + 5] = array[5 + 5];
-                            SerialPort.Mybyte38[6 + 5] = array[6 + 5];
-                            SerialPort.Mybyte38[7 + 5] = array[7 + 5];
-                            SerialPort.Mybyte38[8 + 5] = array[8 + 5];
-                            SerialPort.Mybyte38[9 + 5] = array[9 + 5];
-                            SerialPort.Mybyte38[10 + 5] = array[10 + 5];
-                            SerialPort.Mybyte38[11 + 5] = array[11 + 5];
-                            SerialPort.Mybyte38[12 + 5] = array[12 + 5];
-                            SerialPort.Mybyte38[13 + 5] = array[13 + 5];
-                            SerialPort.Mybyte38[14 + 5] = array[14 + 5];
-                            SerialPort.Mybyte38[15 + 5] = array[15 + 5];
-                            SerialPort.Mybyte38[16 + 5] = array[16 + 5];
-                            SerialPort.Mybyte38[17 + 5] = array[17 + 5];
-                            SerialPort.Mybyte38[18 + 5] = array[18 + 5];
-                            SerialPort.Mybyte38[19 + 5] = array[19 + 5];
-                            SerialPort.Mybyte38[20 + 5] = array[20 + 5];
-                            SerialPort.Mybyte38[21 + 5] = array[21 + 5];
-                            SerialPort.Mybyte38[22 + 5] = array[22 + 5];
-                            SerialPort.Mybyte38[23 + 5] = array[23 + 5];
-                            SerialPort.Mybyte38[24 + 5] = array[24 + 5];
-                            SerialPort.Mybyte38[25 + 5] = array[25 + 5];
-                            SerialPort.Mybyte38[26 + 5] = array[26 + 5];
-                            SerialPort.Mybyte38[27 + 5] = array[27 + 5];
-                            SerialPort.Mybyte38[28 + 5] = array[28 + 5];
-                            SerialPort.Mybyte38[29 + 5] = array[29 + 5];
-                            SerialPort.Mybyte38[30 + 5] = array[30 + 5];
-                            SerialPort.Mybyte38[31 + 5] = array[31 + 5];
-                            SerialPort.Mybyte38[32 + 5] = array[32 + 5];
-                            SerialPort.Mybyte38[33 + 5] = array[33 + 5];
-                            SerialPort.Mybyte38[34 + 5] = array[34 + 5];
-                            SerialPort.Mybyte38[35 + 5] = array[35 + 5];
-                            SerialPort.Mybyte38[36 + 5] = array[36 + 5];
-                            SerialPort.Mybyte38[37 + 5] = array[37 + 5];
-                            SerialPort.Mybyte38[38 + 5] = array[38 + 5];
-                            SerialPort.Mybyte38[39 + 5] = array[39 + 5];
-                            SerialPort.Mybyte38[40 + 5] = array[40 + 5];
-                            SerialPort.Mybyte38[41 + 5] = array[41 + 5];
-                            SerialPort.Mybyte38[42 + 5] = array[42 + 5];
-                            SerialPort.Mybyte38[43 + 5] = array[43 + 5];
-                            SerialPort.Mybyte38[44 + 5] = array[44 + 5];
-                            SerialPort.Mybyte38[45 + 5] = array[45 + 5];
-                            SerialPort.Mybyte38[46 + 5] = array[46 + 5];
-                            SerialPort.Mybyte38[47 + 5] = array[47 + 5];
-                            SerialPort.Mybyte38[48 + 5] = array[48 + 5];
-                            SerialPort.Mybyte38[49 + 5] = array[49 + 5];
-                            SerialPort.Mybyte38[50 + 5] = array[50 + 5];
-                            SerialPort.Mybyte38[51 + 5] = array[51 + 5];
+                            SerialPort.Mybyte38[0 + 5] = data[0 + 5];
+                            SerialPort.Mybyte38[1 + 5] = data[1 + 5];
+                            SerialPort.Mybyte38[2 + 5] = data[2 + 5];
+                            SerialPort.Mybyte38[3 + 5] = data[3 + 5];
+                            SerialPort.Mybyte38[4 + 5] = data[4 + 5];
+                            SerialPort.Mybyte38[5 + 5] = data[5 + 5];
+                            SerialPort.Mybyte38[6 + 5] = data[6 + 5];
+                            SerialPort.Mybyte38[7 + 5] = data[7 + 5];
+                            SerialPort.Mybyte38[8 + 5] = data[8 + 5];
+                            SerialPort.Mybyte38[9 + 5] = data[9 + 5];
+                            SerialPort.Mybyte38[10 + 5] = data[10 + 5];
+                            SerialPort.Mybyte38[11 + 5] = data[11 + 5];
+                            SerialPort.Mybyte38[12 + 5] = data[12 + 5];
+                            SerialPort.Mybyte38[13 + 5] = data[13 + 5];
+                            SerialPort.Mybyte38[14 + 5] = data[14 + 5];
+                            SerialPort.Mybyte38[15 + 5] = data[15 + 5];
+                            SerialPort.Mybyte38[16 + 5] = data[16 + 5];
+                            SerialPort.Mybyte38[17 + 5] = data[17 + 5];
+                            SerialPort.Mybyte38[18 + 5] = data[18 + 5];
+                            SerialPort.Mybyte38[19 + 5] = data[19 + 5];
+                            SerialPort.Mybyte38[20 + 5] = data[20 + 5];
+                            SerialPort.Mybyte38[21 + 5] = data[21 + 5];
+                            SerialPort.Mybyte38[22 + 5] = data[22 + 5];
+                            SerialPort.Mybyte38[23 + 5] = data[23 + 5];
+                            SerialPort.Mybyte38[24 + 5] = data[24 + 5];
+                            SerialPort.Mybyte38[25 + 5] = data[25 + 5];
+                            SerialPort.Mybyte38[26 + 5] = data[26 + 5];
+                            SerialPort.Mybyte38[27 + 5] = data[27 + 5];
+                            SerialPort.Mybyte38[28 + 5] = data[28 + 5];
+                            SerialPort.Mybyte38[29 + 5] = data[29 + 5];
+                            SerialPort.Mybyte38[30 + 5] = data[30 + 5];
+                            SerialPort.Mybyte38[31 + 5] = data[31 + 5];
+                            SerialPort.Mybyte38[32 + 5] = data[32 + 5];
+                            SerialPort.Mybyte38[33 + 5] = data[33 + 5];
+                            SerialPort.Mybyte38[34 + 5] = data[34 + 5];
+                            SerialPort.Mybyte38[35 + 5] = data[35 + 5];
+                            SerialPort.Mybyte38[36 + 5] = data[36 + 5];
+                            SerialPort.Mybyte38[37 + 5] = data[37 + 5];
+                            SerialPort.Mybyte38[38 + 5] = data[38 + 5];
+                            SerialPort.Mybyte38[39 + 5] = data[39 + 5];
+                            SerialPort.Mybyte38[40 + 5] = data[40 + 5];
+                            SerialPort.Mybyte38[41 + 5] = data[41 + 5];
+                            SerialPort.Mybyte38[42 + 5] = data[42 + 5];
+                            SerialPort.Mybyte38[43 + 5] = data[43 + 5];
+                            SerialPort.Mybyte38[44 + 5] = data[44 + 5];
+                            SerialPort.Mybyte38[45 + 5] = data[45 + 5];
+                            SerialPort.Mybyte38[46 + 5] = data[46 + 5];
+                            SerialPort.Mybyte38[47 + 5] = data[47 + 5];
+                            SerialPort.Mybyte38[48 + 5] = data[48 + 5];
+                            SerialPort.Mybyte38[49 + 5] = data[49 + 5];
+                            SerialPort.Mybyte38[50 + 5] = data[50 + 5];
+                            SerialPort.Mybyte38[51 + 5] = data[51 + 5];
                             // Byte 53 and byte 54 both equal to 1 means saved. Byte 54 alone equal
                             // to 1 means set only, and any other combination shows nothing.
                             if (SerialPort.Mybyte38[53] == 1 && SerialPort.Mybyte38[54] == 1)
@@ -1385,45 +1384,44 @@ namespace 多级参数放大
 
                         break;
                     case 13:
-                        if (array[3].ToString("X2") == "D0")
+                        if (data[3].ToString("X2") == "D0")
                         {
                             // Replies D0 and D2 update the same labels and radio buttons; only D0
                             // also reports a save when byte 8 is 1.
-                            Form4A.UpdateLabelText("label2", array[5].ToString());
-                            Form4A.UpdateLabelText("label3", array[6].ToString());
+                            Form4A.UpdateLabelText("label2", data[5].ToString());
+                            Form4A.UpdateLabelText("label3", data[6].ToString());
                             // Values of byte 7 other than 0 and 1 leave the switch display as it
                             // was.
-                            if (array[7] == 0)
+                            if (data[7] == 0)
                             {
                                 Form4A.UpdateLabelText("label7", "关");
                                 Form4A.UpdateRadioButtonChecked("radioButton31", false); // 更新开启单选按钮
                                 Form4A.UpdateRadioButtonChecked("radioButton32", true); // 更新关闭单选按钮  
                             }
-                            else if (array[7] == 1)
+                            else if (data[7] == 1)
                             {
                                 Form4A.UpdateLabelText("label7", "开");
                                 Form4A.UpdateRadioButtonChecked("radioButton31", true); // 更新开启单选按钮
                                 Form4A.UpdateRadioButtonChecked("radioButton32", false); // 更新关闭单选按钮 
                             }
-                            if (array[8] == 1)
+                            if (data[8] == 1)
                             {
                                 Set_text("温度触发电流阈值 已保存");
                             }
                         }
-                        else if (array[3].ToString("X2") == "23")
+                        else if (data[3].ToString("X2") == "23")
                         {
-                            // In C# the & binds tighter than the |, so this reads as array[5] << 8
-                            // | (array[6] & 0xFF). For example, 0x01 0xF4 gives 500.
-                            double i1 = (array[5] << 8 | array[6] & 0xFF) / 1.0;
+                            // A big-endian 16-bit value: for example, 0x01 0xF4 gives 500.
+                            double threshold = data[5] << 8 | data[6];
                             if (powerLevel != null)
-                                powerLevel.textBox_MinCurrent.Text = i1.ToString();
+                                powerLevel.textBox_MinCurrent.Text = threshold.ToString();
                         }
-                        else if (array[3].ToString("X2") == "22")
+                        else if (data[3].ToString("X2") == "22")
                         {
-                            double i1 = (array[5] << 8 | array[6] & 0xFF) / 1.0;
+                            double threshold = data[5] << 8 | data[6];
                             if (powerLevel != null)
                             {
-                                powerLevel.textBox_MinCurrent.Text = i1.ToString();
+                                powerLevel.textBox_MinCurrent.Text = threshold.ToString();
                                 // The success message is shown only while the powerLevel form
                                 // exists.
                                 Set_text("电流阈值 设置成功");
@@ -1432,17 +1430,17 @@ namespace 多级参数放大
                         break;
                     case 12:
                         //查询温度触发电流阈值
-                        if (array[3].ToString("X2") == "D2")
+                        if (data[3].ToString("X2") == "D2")
                         {
-                            Form4A.UpdateLabelText("label2", array[5].ToString());
-                            Form4A.UpdateLabelText("label3", array[6].ToString());
-                            if (array[7] == 0)
+                            Form4A.UpdateLabelText("label2", data[5].ToString());
+                            Form4A.UpdateLabelText("label3", data[6].ToString());
+                            if (data[7] == 0)
                             {
                                 Form4A.UpdateLabelText("label7", "关");
                                 Form4A.UpdateRadioButtonChecked("radioButton31", false); // 更新开启单选按钮
                                 Form4A.UpdateRadioButtonChecked("radioButton32", true); // 更新关闭单选按钮  
                             }
-                            else if (array[7] == 1)
+                            else if (data[7] == 1)
                             {
                                 Form4A.UpdateLabelText("label7", "开");
                                 Form4A.UpdateRadioButtonChecked("radioButton31", true); // 更新开启单选按钮
@@ -1452,19 +1450,19 @@ namespace 多级参数放大
                         break;
 
                     case 19:
-                        if (array[3].ToString("X2") == "FD")
+                        if (data[3].ToString("X2") == "FD")
                         {
-                            int num = 5;
-                            int 倍数1 = array[num++] << 16 | array[num++] << 8;
-                            倍数1 |= array[num++];
-                            int 倍数状态1 = array[num++];
+                            int index = 5;
+                            int 倍数1 = data[index++] << 16 | data[index++] << 8;
+                            倍数1 |= data[index++];
+                            int 倍数状态1 = data[index++];
                             // Status text labels differ between this 19-byte reply and the 29-byte
                             // one, which uses Language(84) and 85 in the same places.
                             Tlab1.Text = Language(79) + 倍数1.ToString() + ":" + 倍数状态1.ToString();
-                            int i2 = (array[num++] << 8 | array[num++]) * 1;
-                            toolStripStatusLabel2.Text = Language(83) + i2.ToString() + ":" + array[num++].ToString();
-                            int i3 = (array[num++] << 8 | array[num++]) * 1;
-                            toolStripStatusLabel1.Text = Language(84) + i3.ToString() + ":" + array[num++].ToString();
+                            int 倍数2 = (data[index++] << 8 | data[index++]) * 1;
+                            toolStripStatusLabel2.Text = Language(83) + 倍数2.ToString() + ":" + data[index++].ToString();
+                            int 偏移量1 = (data[index++] << 8 | data[index++]) * 1;
+                            toolStripStatusLabel1.Text = Language(84) + 偏移量1.ToString() + ":" + data[index++].ToString();
                         }
                         break;
 
