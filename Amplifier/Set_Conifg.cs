@@ -77,20 +77,20 @@ namespace 多级参数放大
             // power.
             for (int i = 5; i < 15; i++)
             {
-                ReadConfigData += Convert.ToString(Encoding.ASCII.GetString(SerialPort.MYbyte12, i,1));
+                ReadConfigData += Encoding.ASCII.GetString(SerialPort.MYbyte12, i,1);
             }
 
-            string a = ReadConfigData[0].ToString() + ReadConfigData[1].ToString();
-            string b = ReadConfigData[2].ToString() + ReadConfigData[3].ToString();
-            string c = ReadConfigData[4].ToString() + ReadConfigData[5].ToString();
-            string d = ReadConfigData[6].ToString() + ReadConfigData[7].ToString();
-            string e = ReadConfigData[8].ToString() + ReadConfigData[9].ToString();
+            string tempField = ReadConfigData[0].ToString() + ReadConfigData[1].ToString();
+            string systemField = ReadConfigData[2].ToString() + ReadConfigData[3].ToString();
+            string currentField = ReadConfigData[4].ToString() + ReadConfigData[5].ToString();
+            string kjField = ReadConfigData[6].ToString() + ReadConfigData[7].ToString();
+            string powerField = ReadConfigData[8].ToString() + ReadConfigData[9].ToString();
 
-            TempWrite = a;
-            SystemWrite = b;
-            CurrentWrite = c;
-            KJWrite = d;
-            PowerWrite = e;
+            TempWrite = tempField;
+            SystemWrite = systemField;
+            CurrentWrite = currentField;
+            KJWrite = kjField;
+            PowerWrite = powerField;
 
             // If any parse fails, the empty catch stops at that point, and the controls after it
             // keep their designer state. Setting Checked here also fires each control's
@@ -101,7 +101,7 @@ namespace 多级参数放大
                 // The hex text is parsed as a decimal number here. So "10", "20", "40" and "80"
                 // match the single-bit values 0x10, 0x20, 0x40 and 0x80 that WriteTempByte
                 // produces. Any other value selects radioButton1.
-                switch (Convert.ToByte(a))
+                switch (Convert.ToByte(tempField))
                 {
                     case 1: Rb1.Checked = true; break;
                     case 2: Rb2.Checked = true; break;
@@ -115,7 +115,7 @@ namespace 多级参数放大
                 }
                 // This parses the power field the same way: "01", "02" and "04" map to Rb6, Rb7
                 // and Rb8, and anything else selects Rb8.
-                switch (Convert.ToByte(e))
+                switch (Convert.ToByte(powerField))
                 {
                     case 1: Rb6.Checked = true; break;
                     case 2: Rb7.Checked = true; break;
@@ -126,29 +126,29 @@ namespace 多级参数放大
 
                 // These fields are parsed as real hex, so each mask tests one bit of the byte. For
                 // example, "89" is 0x89, which sets Cb1 (bit 1), Cb2 (bit 8) and Cb6 (bit 128).
-                if ((Convert.ToInt32("0X" + b, 16) & 1) != 0) Cb1.Checked = true; else Cb1.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 2) != 0) checkBox1.Checked = true; else checkBox1.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 4) != 0) Cb7.Checked = true; else Cb7.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 8) != 0) Cb2.Checked = true; else Cb2.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 16) != 0) Cb5.Checked = true; else Cb5.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 32) != 0) Cb8.Checked = true; else Cb8.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 64) != 0) Cb3.Checked = true; else Cb3.Checked = false;
-                if ((Convert.ToInt32("0X" + b, 16) & 128) != 0) Cb6.Checked = true; else Cb6.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 1) != 0) Rb9.Checked = true; else Rb9.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 2) != 0) checkBox2.Checked = true; else checkBox2.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 4) != 0) checkBox3.Checked = true; else checkBox3.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 1) != 0) Cb1.Checked = true; else Cb1.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 2) != 0) checkBox1.Checked = true; else checkBox1.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 4) != 0) Cb7.Checked = true; else Cb7.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 8) != 0) Cb2.Checked = true; else Cb2.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 16) != 0) Cb5.Checked = true; else Cb5.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 32) != 0) Cb8.Checked = true; else Cb8.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 64) != 0) Cb3.Checked = true; else Cb3.Checked = false;
+                if ((Convert.ToInt32("0X" + systemField, 16) & 128) != 0) Cb6.Checked = true; else Cb6.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 1) != 0) Rb9.Checked = true; else Rb9.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 2) != 0) checkBox2.Checked = true; else checkBox2.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 4) != 0) checkBox3.Checked = true; else checkBox3.Checked = false;
                 // These two boxes change bit3 only on a mouse click, so their loaded state is put
                 // in bit3 here.
                 WriteCurrent(6, checkBox2.Checked);
                 WriteCurrent(5, checkBox3.Checked);
-                if ((Convert.ToInt32("0X" + c, 16) & 8) != 0) Rb10.Checked = true; else Rb10.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 16) != 0) checkBox4.Checked = true; else checkBox4.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 32) != 0) checkBox5.Checked = true; else checkBox5.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 64) != 0) checkBox6.Checked = true; else checkBox6.Checked = false;
-                if ((Convert.ToInt32("0X" + c, 16) & 128) != 0) checkBox_AutoSend.Checked = true; else checkBox_AutoSend.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 8) != 0) Rb10.Checked = true; else Rb10.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 16) != 0) checkBox4.Checked = true; else checkBox4.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 32) != 0) checkBox5.Checked = true; else checkBox5.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 64) != 0) checkBox6.Checked = true; else checkBox6.Checked = false;
+                if ((Convert.ToInt32("0X" + currentField, 16) & 128) != 0) checkBox_AutoSend.Checked = true; else checkBox_AutoSend.Checked = false;
 
-                if ((Convert.ToInt32("0X" + d, 16) & 1) != 0) Cb10.Checked = true; else Cb10.Checked = false;
-                if ((Convert.ToInt32("0X" + d, 16) & 2) != 0) Cb11.Checked = true; else Cb11.Checked = false;
+                if ((Convert.ToInt32("0X" + kjField, 16) & 1) != 0) Cb10.Checked = true; else Cb10.Checked = false;
+                if ((Convert.ToInt32("0X" + kjField, 16) & 2) != 0) Cb11.Checked = true; else Cb11.Checked = false;
             }
             catch
             {
@@ -261,13 +261,13 @@ namespace 多级参数放大
         /// 电流配置
         /// </summary>
         /// <param name="CurrentConfig"></param>
-        /// <param name="a"></param>
-        private void WriteCurrent(int CurrentConfig, bool a)
+        /// <param name="set"></param>
+        private void WriteCurrent(int CurrentConfig, bool set)
         {
             // CurrentConfig is a BitArray index, where 7 is the 0x01 bit and 0 is the 0x80 bit.
             // Only the chosen bit changes; the others keep their previous state.
             CurrentWrite = "";
-            bit3[CurrentConfig] = a;
+            bit3[CurrentConfig] = set;
             for (int i = 0; i < bit3.Count; i++)
             {
                 if (bit3[i])
@@ -320,15 +320,15 @@ namespace 多级参数放大
         /// <summary>
         /// 功率稳定配置
         /// </summary>
-        /// <param name="TempData"></param>
-        private void WritePowerByte(int TempData)
+        /// <param name="PowerData"></param>
+        private void WritePowerByte(int PowerData)
         {
             // This is one-hot like WriteTempByte: index 7 gives "01", 6 gives "02" and 5 gives
             // "04". These match the values Read_config accepts for Rb6, Rb7 and Rb8.
             PowerWrite = "";
             for (int i = 0; i < bit5.Count; i++)
             {
-                if (TempData == i)
+                if (PowerData == i)
                 {
                     bit5[i] = true;
                 }
@@ -354,10 +354,10 @@ namespace 多级参数放大
         /// Index 7 is the 0x01 bit, which Cb10 reads, and index 6 is the 0x02 bit, which Cb11
         /// reads.
         /// </summary>
-        private void WriteKJByte(int SystemData, bool a)
+        private void WriteKJByte(int KJData, bool set)
         {
             KJWrite = "";
-            bit4[SystemData] = a;
+            bit4[KJData] = set;
             for (int i = 0; i < bit4.Count; i++)
             {
                 if (bit4[i])
@@ -375,10 +375,10 @@ namespace 多级参数放大
         /// The index is reversed against the read masks. For example, index 7 gives 0x01, which Cb1
         /// tests, and index 0 gives 0x80, which Cb6 tests.
         /// </summary>
-        private void WriteSystem(int SystemData, bool a)
+        private void WriteSystem(int SystemData, bool set)
         {
             SystemWrite = "";
-            bit2[SystemData] = a;
+            bit2[SystemData] = set;
             for (int i = 0; i < bit2.Count; i++)
             {
                 if (bit2[i])
@@ -430,15 +430,15 @@ namespace 多级参数放大
 
             int ByteLength = ByteSend.Length;
             //计算求和校验
-            int HJSum = 0;
-            int YHXY = 0;
+            int Sum = 0;
+            int SumXor = 0;
             for (i = 1; i < ByteLength - 4; i++)
             {
-                HJSum += ByteSend[i];
-                YHXY = YHXY ^ ByteSend[i];
+                Sum += ByteSend[i];
+                SumXor = SumXor ^ ByteSend[i];
             }
-            ByteSend[ByteLength - 4] = Convert.ToByte(HJSum & 0xFF);
-            ByteSend[ByteLength - 3] = Convert.ToByte(YHXY);
+            ByteSend[ByteLength - 4] = Convert.ToByte(Sum & 0xFF);
+            ByteSend[ByteLength - 3] = Convert.ToByte(SumXor);
             return ByteSend;
 
         }

@@ -379,16 +379,16 @@ namespace 多级参数放大
         }
         private void Read_config()     //可以进行符合条件
         {
-            string a = "";
-            string b = "";
-            string c = "";
+            string tempField = "";
+            string systemField = "";
+            string currentField = "";
             string Print1 = "";
             string Wave_comberbox = "";   //对应显示面板和测试面板选通
             // Each setting is built from two adjacent characters of ReadConfigData, so indices 0
             // to 13 must all exist before this runs.
-            a = ReadConfigData[0].ToString() + ReadConfigData[1].ToString();
-            b = ReadConfigData[2].ToString() + ReadConfigData[3].ToString();
-            c = ReadConfigData[4].ToString() + ReadConfigData[5].ToString();
+            tempField = ReadConfigData[0].ToString() + ReadConfigData[1].ToString();
+            systemField = ReadConfigData[2].ToString() + ReadConfigData[3].ToString();
+            currentField = ReadConfigData[4].ToString() + ReadConfigData[5].ToString();
             Print1 = ReadConfigData[6].ToString() + ReadConfigData[7].ToString();
             Wave_comberbox = ReadConfigData[8].ToString() + ReadConfigData[9].ToString();
             // The hour counter is stored high byte first in bytes 10 and 11.
@@ -397,10 +397,10 @@ namespace 多级参数放大
             Cpu_Time = ReadConfigData[13];
             try
             {
-                // Bit 0x02 of b selects language 1, otherwise language 0. The choice is written to
-                // the ini file and then read back, so the ini file is the single source of the
-                // current language.
-                if ((Convert.ToInt32("0X" + b, 16) & 0x02) != 0)            //设置语言
+                // Bit 0x02 of systemField selects language 1, otherwise language 0. The choice is
+                // written to the ini file and then read back, so the ini file is the single source
+                // of the current language.
+                if ((Convert.ToInt32("0X" + systemField, 16) & 0x02) != 0)            //设置语言
                 {
                     SerialPort.MYini.IniWriteValue("LanguageConfig", "language", "1");
 
@@ -434,10 +434,11 @@ namespace 多级参数放大
             groupBox4.Visible = true;           
             try
             {
-                // a is parsed as a decimal number, not hex, unlike b, c, Print1 and Wave_comberbox
-                // below. So "10" selects case 0x0A, "40" selects 0x28 and "80" selects 0x50. A
-                // non-numeric a throws and falls back to DefaultConfig.
-                switch (System.Convert.ToByte(a))
+                // tempField is parsed as a decimal number, not hex, unlike systemField,
+                // currentField, Print1 and Wave_comberbox below. So "10" selects case 0x0A, "40"
+                // selects 0x28 and "80" selects 0x50. A non-numeric tempField throws and falls
+                // back to DefaultConfig.
+                switch (System.Convert.ToByte(tempField))
                 {
                     #region "TempOne,数据点1"
                     case 0x01:
@@ -554,7 +555,7 @@ namespace 多级参数放大
             }
             try
             {
-                if ((Convert.ToInt32("0X" +b , 16) & 0x02) != 0)          //这里进行顺序判断，保证多语言的操作
+                if ((Convert.ToInt32("0X" +systemField , 16) & 0x02) != 0)          //这里进行顺序判断，保证多语言的操作
                 {
                    SerialPort.MYini.IniWriteValue("LanguageConfig", "language", "1");
 
@@ -569,19 +570,19 @@ namespace 多级参数放大
                     toolStripMenuItem2.Visible = false;
 
                 //byte1 clear
-                if ((Convert.ToInt32("0X" +c , 16) & 0x80) != 0)
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x80) != 0)
                     AutoSend = true;
                 else
                     AutoSend = false;
-                if ((Convert.ToInt32("0X" +c , 16) & 0x02) != 0)
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x02) != 0)
                     waveToolStripMenuItem.Visible = true;
                 else
                     waveToolStripMenuItem.Visible = false;
-                if ((Convert.ToInt32("0X" +c , 16) & 0x04) != 0)
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x04) != 0)
                     precDFBToolStripMenuItem.Visible = true;
                 else
                     precDFBToolStripMenuItem.Visible = false;
-                if ((Convert.ToInt32("0X" +c , 16) & 0x10) != 0)
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x10) != 0)
                 {
                     电机ToolStripMenuItem.Visible = true;
                     statusStrip2.Visible = true;
@@ -591,16 +592,16 @@ namespace 多级参数放大
                     电机ToolStripMenuItem.Visible = false;
                     statusStrip2.Visible = false;
                 }
-                if ((Convert.ToInt32("0X" +c , 16) & 0x20) != 0)           //电力模式
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x20) != 0)           //电力模式
                     PowerMode_Flag = 1;                 
                 else
                     PowerMode_Flag = 0;
-                if ((Convert.ToInt32("0X" + c, 16) & 0x40) != 0)           //光开关
+                if ((Convert.ToInt32("0X" + currentField, 16) & 0x40) != 0)           //光开关
                     opticalSwitch_Flag = 1;
                 else
                     opticalSwitch_Flag = 0;
                 //Power模式
-                if ((Convert.ToInt32("0X" +c , 16) & 0x08) != 0)
+                if ((Convert.ToInt32("0X" +currentField , 16) & 0x08) != 0)
                 {
                     groupBox4.Text = "功率模式";
                     button3.Visible = true;
@@ -682,7 +683,7 @@ namespace 多级参数放大
                 }
                 else
                 {
-                    if ((Convert.ToInt32("0X" + c, 16) & 0x01) != 0)
+                    if ((Convert.ToInt32("0X" + currentField, 16) & 0x01) != 0)
                     {
                         if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x01) != 0)
                         {
@@ -923,32 +924,32 @@ namespace 多级参数放大
         /// The row is the current language and the column is the text number. Both must be within
         /// the bounds of Language_Set_Form1.
         /// </summary>
-        private string Language(int a)
+        private string Language(int index)
         {
-            return SerialPort.Language_Set_Form1[SerialPort.Language, a];
+            return SerialPort.Language_Set_Form1[SerialPort.Language, index];
         }
 
         /// <summary>
-        /// Fills in the frame's two check bytes in place and returns the same array. Bytes 1 to d-5
-        /// are summed and XORed. Byte 0 and the last two bytes are left out of both. The low byte
-        /// of the sum goes to d-4 and the XOR goes to d-3. For Open_p(3), bytes 1..5 are 00 00 30
-        /// 01 03, giving a sum of 0x34 and an XOR of 0x32.
+        /// Fills in the frame's two check bytes in place and returns the same array. Bytes 1 to
+        /// Length-5 are summed and XORed. Byte 0 and the last two bytes are left out of both. The
+        /// low byte of the sum goes to Length-4 and the XOR goes to Length-3. For Open_p(3), bytes
+        /// 1..5 are 00 00 30 01 03, giving a sum of 0x34 and an XOR of 0x32.
         /// </summary>
         private byte[] SendData(byte[] ByteSend)
         {
             int i = 0;
-            int d = ByteSend.Length;
+            int ByteLength = ByteSend.Length;
             int Sum = 0;
             int SumXor = 0;
-            // The frame needs at least five bytes. Otherwise nothing is summed and index d-4 falls
-            // outside the array.
-            for (i = 1; i < d - 4; i++)
+            // The frame needs at least five bytes. Otherwise nothing is summed and index Length-4
+            // falls outside the array.
+            for (i = 1; i < ByteLength - 4; i++)
             {
                 Sum = Sum + ByteSend[i];
                 SumXor = SumXor ^ ByteSend[i];
             }
-            ByteSend[d - 4] = Convert.ToByte(Sum & 0xff);
-            ByteSend[d - 3] = Convert.ToByte(SumXor);
+            ByteSend[ByteLength - 4] = Convert.ToByte(Sum & 0xff);
+            ByteSend[ByteLength - 3] = Convert.ToByte(SumXor);
             return ByteSend;
         }
         /// <summary>

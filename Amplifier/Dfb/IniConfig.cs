@@ -27,7 +27,7 @@ namespace Dfb
             StringBuilder temp = new StringBuilder(255);
             // Missing keys or sections yield an empty string, the default passed here. Values are
             // cut to fit the 255-character buffer.
-            int i = GetPrivateProfileString(section, key, "", temp, 255, Path);
+            GetPrivateProfileString(section, key, "", temp, 255, Path);
             return temp.ToString();
         }
     }
