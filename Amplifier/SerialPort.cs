@@ -37,7 +37,7 @@ namespace 多级参数放大
         /// Row of Language_Set_Form1: 0 Chinese, 1 English.
         /// </summary>
         public static int Language = 0;
-        public static string[] GeneraParameters = new string[] { "", "" };
+        public static string[] GeneralParameters = new string[] { "", "" };
         public static string password = "";
         /// <summary>
         /// Frames waiting to be sent, with their check bytes filled.

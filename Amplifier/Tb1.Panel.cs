@@ -383,14 +383,14 @@ namespace 多级参数放大
             string systemField = "";
             string currentField = "";
             string Print1 = "";
-            string Wave_comberbox = "";   //对应显示面板和测试面板选通
+            string Wave_combobox = "";   //对应显示面板和测试面板选通
             // Each setting is built from two adjacent characters of ReadConfigData, so indices 0
             // to 13 must all exist before this runs.
             tempField = ReadConfigData[0].ToString() + ReadConfigData[1].ToString();
             systemField = ReadConfigData[2].ToString() + ReadConfigData[3].ToString();
             currentField = ReadConfigData[4].ToString() + ReadConfigData[5].ToString();
             Print1 = ReadConfigData[6].ToString() + ReadConfigData[7].ToString();
-            Wave_comberbox = ReadConfigData[8].ToString() + ReadConfigData[9].ToString();
+            Wave_combobox = ReadConfigData[8].ToString() + ReadConfigData[9].ToString();
             // The hour counter is stored high byte first in bytes 10 and 11.
             Cpu_Hours = (ushort)(ReadConfigData[10] << 8 | ReadConfigData[11]);     //由于进行补数
             Cpu_Minutes = ReadConfigData[12];
@@ -435,7 +435,7 @@ namespace 多级参数放大
             try
             {
                 // tempField is parsed as a decimal number, not hex, unlike systemField,
-                // currentField, Print1 and Wave_comberbox below. So "10" selects case 0x0A, "40"
+                // currentField, Print1 and Wave_combobox below. So "10" selects case 0x0A, "40"
                 // selects 0x28 and "80" selects 0x50. A non-numeric tempField throws and falls
                 // back to DefaultConfig.
                 switch (System.Convert.ToByte(tempField))
@@ -657,12 +657,12 @@ namespace 多级参数放大
                     label25.Location = new System.Drawing.Point(145, 30);
                     label25.Text = "W";
                     label25.Font = new System.Drawing.Font("宋体", 16.2F, System.Drawing.FontStyle.Bold);
-                    if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x01) != 0)
+                    if ((Convert.ToInt32("0X" + Wave_combobox, 16) & 0x01) != 0)
                     {
                         Bt1.Visible = true;
                         Bt1.Location = new System.Drawing.Point(170, 25);
                     }
-                    else if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x02) != 0)
+                    else if ((Convert.ToInt32("0X" + Wave_combobox, 16) & 0x02) != 0)
                     {
                         Bt1.Visible = true;
                         Bt1.Location = new System.Drawing.Point(145, 15);
@@ -685,7 +685,7 @@ namespace 多级参数放大
                 {
                     if ((Convert.ToInt32("0X" + currentField, 16) & 0x01) != 0)
                     {
-                        if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x01) != 0)
+                        if ((Convert.ToInt32("0X" + Wave_combobox, 16) & 0x01) != 0)
                         {
                             Bt1.Visible = true;
                             Tb5.Visible = true;
@@ -710,7 +710,7 @@ namespace 多级参数放大
                             PdTb5.Enabled = true;                   //lord力度输入选择
                             textBox2.Visible = false;
                         }
-                        else if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x02) != 0)
+                        else if ((Convert.ToInt32("0X" + Wave_combobox, 16) & 0x02) != 0)
                         {
                             Bt2.Visible = true;
                             Bt1.Visible = true;
@@ -763,7 +763,7 @@ namespace 多级参数放大
                     }
                     else//二阶模式开启
                     {
-                        if ((Convert.ToInt32("0X" + Wave_comberbox, 16) & 0x01) != 0)
+                        if ((Convert.ToInt32("0X" + Wave_combobox, 16) & 0x01) != 0)
                         {
                             Bt1.Visible = true;
                             if (opticalSwitch_Flag == 1)
@@ -843,8 +843,8 @@ namespace 多级参数放大
             ATb2.Text = "0";     //功率反射率设置0
             DriveRead = false;
             SystemRead = false;
-            Drive_Value_Cout = 0;
-            System_Value_Cout = 0;
+            Drive_Value_Count = 0;
+            System_Value_Count = 0;
             ATb1.Text = "0";
 
             ovalShape1.FillColor = Color.DimGray;

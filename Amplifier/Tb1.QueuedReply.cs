@@ -157,11 +157,11 @@ namespace 多级参数放大
                                 lastIndex = i;
                             }
 
-                            SerialPort.GeneraParameters[1] = Tbb2.Text;
+                            SerialPort.GeneralParameters[1] = Tbb2.Text;
 
-                            SerialPort.GeneraParameters[1] = serialNumber;
-                            Tbb2.Text = Tbb2.Text + SerialPort.GeneraParameters[1];
-                            // Subscribers are notified only after GeneraParameters and MYbyte12
+                            SerialPort.GeneralParameters[1] = serialNumber;
+                            Tbb2.Text = Tbb2.Text + SerialPort.GeneralParameters[1];
+                            // Subscribers are notified only after GeneralParameters and MYbyte12
                             // have been filled, so they read this frame's values.
                             UpdateDeviceInfo?.Invoke(this, EventArgs.Empty);//刷新设备信息
 
@@ -178,13 +178,13 @@ namespace 多级参数放大
                             {
                                 if (System_Value.SequenceEqual(data))
                                 {
-                                    if (System_Value_Cout >= 3)
+                                    if (System_Value_Count >= 3)
                                     {
                                         SystemRead = true;
                                     }
                                     else
                                     {
-                                        System_Value_Cout++;
+                                        System_Value_Count++;
                                     }
                                 }
                                 else
@@ -193,7 +193,7 @@ namespace 多级参数放大
                                     // later comparisons are against that exact array object's
                                     // contents.
                                     System_Value = data;
-                                    System_Value_Cout = 0;
+                                    System_Value_Count = 0;
                                 }
                             }
                         }
@@ -255,15 +255,15 @@ namespace 多级参数放大
                             {
                                 if (Drive_Value.SequenceEqual(data))
                                 {
-                                    if (Drive_Value_Cout >= 3)
+                                    if (Drive_Value_Count >= 3)
                                         DriveRead = true;
                                     else
-                                        Drive_Value_Cout++;
+                                        Drive_Value_Count++;
                                 }
                                 else
                                 {
                                     Drive_Value = data;
-                                    Drive_Value_Cout = 0;
+                                    Drive_Value_Count = 0;
 
                                 }
                             }

@@ -250,12 +250,12 @@ namespace 多级参数放大
                                             serialNumber += Encoding.ASCII.GetString(data, i, 1);
                                             SerialPort.MYbyte12[i] = data[i];
                                         }
-                                        SerialPort.GeneraParameters[1] = Tbb2.Text;
+                                        SerialPort.GeneralParameters[1] = Tbb2.Text;
                                         // This overwrites the value stored on the line above, so
-                                        // GeneraParameters[1] ends up holding serialNumber.
-                                        SerialPort.GeneraParameters[1] = serialNumber;
-                                        Tbb2.Text = Tbb2.Text + SerialPort.GeneraParameters[1];
-                                        // Subscribers are told after GeneraParameters has been
+                                        // GeneralParameters[1] ends up holding serialNumber.
+                                        SerialPort.GeneralParameters[1] = serialNumber;
+                                        Tbb2.Text = Tbb2.Text + SerialPort.GeneralParameters[1];
+                                        // Subscribers are told after GeneralParameters has been
                                         // refreshed.
                                         UpdateDeviceInfo?.Invoke(this, EventArgs.Empty);
                                         if (SerialPort.OPSPture == 12)
@@ -271,13 +271,13 @@ namespace 多级参数放大
                                         {
                                             if (Enumerable.SequenceEqual(System_Value, data))
                                             {
-                                                if (System_Value_Cout >= 3)
+                                                if (System_Value_Count >= 3)
                                                 {
                                                     SystemRead = true;
                                                 }
                                                 else
                                                 {
-                                                    System_Value_Cout++;
+                                                    System_Value_Count++;
                                                 }
                                             }
                                             else
@@ -286,7 +286,7 @@ namespace 多级参数放大
                                                 // copy for each frame, so later frames do not change
                                                 // it.
                                                 System_Value = data;
-                                                System_Value_Cout = 0;
+                                                System_Value_Count = 0;
                                             }
                                         }
                                     }
@@ -342,12 +342,12 @@ namespace 多级参数放大
                                         {
                                             if (Enumerable.SequenceEqual(Drive_Value, data))
                                             {
-                                                if (Drive_Value_Cout >= 3) DriveRead = true; else Drive_Value_Cout++;
+                                                if (Drive_Value_Count >= 3) DriveRead = true; else Drive_Value_Count++;
                                             }
                                             else
                                             {
                                                 Drive_Value = data;
-                                                Drive_Value_Cout = 0;
+                                                Drive_Value_Count = 0;
                                             }
                                         }
                                         // For 14, P1 == 1 chooses the short success text.

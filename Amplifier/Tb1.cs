@@ -28,7 +28,7 @@ namespace 多级参数放大
         /// <summary>
         /// 保存系统参数数据循环计数器
         /// </summary>
-        private int System_Value_Cout = 0;
+        private int System_Value_Count = 0;
         /// <summary>
         /// 模拟驱动：系统参数数组
         /// </summary>
@@ -72,7 +72,7 @@ namespace 多级参数放大
         /// <summary>
         /// DFB循环计数器
         /// </summary>
-        private int Drive_Value_Cout = 0;
+        private int Drive_Value_Count = 0;
         /// <summary>
         /// 驱动种子源参数数组
         /// </summary>
@@ -82,7 +82,7 @@ namespace 多级参数放大
         /// <summary>
         /// PD的循环变量
         /// </summary>
-        private int PD_Value_Cout = 0;
+        private int PD_Value_Count = 0;
         /// <summary>
         /// 光电流检测值
         /// </summary>
